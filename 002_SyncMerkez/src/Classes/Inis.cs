@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.Globalization;
+using System.IO;
 using System.Runtime.InteropServices;
 using System.Text;
 using System.Windows.Forms;
@@ -10,11 +12,65 @@ namespace SyncMerkez.Classes
 	{
 		public string path;
 
-		[DllImport("kernel32")]
-		private static extern long WritePrivateProfileString(string section, string key, string val, string filePath);
+		// Managed stand-ins for kernel32's profile functions: sections and keys match case-insensitively,
+		// other lines are kept as they are.
+		private static long WritePrivateProfileString(string section, string key, string val, string filePath)
+		{
+			List<string> lines = new List<string>(File.Exists(filePath) ? File.ReadAllLines(filePath) : new string[0]);
+			string current = null;
+			int insertAt = -1;
+			for (int i = 0; i < lines.Count; i++)
+			{
+				string s = lines[i].Trim();
+				if (s.StartsWith("[") && s.EndsWith("]"))
+				{
+					current = s.Substring(1, s.Length - 2).Trim();
+					if (string.Equals(current, section, StringComparison.OrdinalIgnoreCase))
+						insertAt = i + 1;
+				}
+				else if (string.Equals(current, section, StringComparison.OrdinalIgnoreCase) && s.Length > 0)
+				{
+					if (s.IndexOf('=') > 0 && string.Equals(s.Substring(0, s.IndexOf('=')).Trim(), key, StringComparison.OrdinalIgnoreCase))
+					{
+						lines[i] = key + "=" + val;
+						File.WriteAllLines(filePath, lines);
+						return 1;
+					}
+					insertAt = i + 1;
+				}
+			}
+			if (insertAt < 0)
+			{
+				lines.Add("[" + section + "]");
+				insertAt = lines.Count;
+			}
+			lines.Insert(insertAt, key + "=" + val);
+			File.WriteAllLines(filePath, lines);
+			return 1;
+		}
 
-		[DllImport("kernel32")]
-		private static extern int GetPrivateProfileString(string section, string key, string def, StringBuilder retVal, int size, string filePath);
+		private static int GetPrivateProfileString(string section, string key, string def, StringBuilder retVal, int size, string filePath)
+		{
+			string value = def;
+			string current = null;
+			foreach (string line in File.Exists(filePath) ? File.ReadAllLines(filePath) : new string[0])
+			{
+				string s = line.Trim();
+				if (s.StartsWith("[") && s.EndsWith("]"))
+				{
+					current = s.Substring(1, s.Length - 2).Trim();
+				}
+				else if (string.Equals(current, section, StringComparison.OrdinalIgnoreCase) && s.IndexOf('=') > 0
+					&& string.Equals(s.Substring(0, s.IndexOf('=')).Trim(), key, StringComparison.OrdinalIgnoreCase))
+				{
+					value = s.Substring(s.IndexOf('=') + 1).Trim();
+					break;
+				}
+			}
+			retVal.Clear();
+			retVal.Append(value.Length < size ? value : value.Substring(0, size - 1));
+			return retVal.Length;
+		}
 
 		public IniFile(string INIPath)
 		{

@@ -448,7 +448,7 @@ public class FrmTopluFiyatDegisikligi : Form
 			return;
 		}
 		// A negative SeciliDepoNo means no warehouse was chosen.
-		FrmDepoSecimi frmDepoSecimi = new FrmDepoSecimi(showAll: true, "Uygula");
+		FrmDepoSecimi frmDepoSecimi = new FrmDepoSecimi(genelDepoGoruntule: true, "Uygula");
 		frmDepoSecimi.ShowDialog();
 		int seciliDepoNo = frmDepoSecimi.SeciliDepoNo;
 		if (seciliDepoNo >= 0)
