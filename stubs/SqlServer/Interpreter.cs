@@ -12,7 +12,7 @@ namespace SqlServerStandIn
     {
         sealed class BreakSignal : Exception { }
         sealed class ContinueSignal : Exception { }
-        sealed class ReturnSignal : Exception { }
+        sealed class ReturnSignal : Exception { public object Value; }
 
         public static IList<TSqlBatch> Parse(string text)
         {
@@ -46,8 +46,7 @@ namespace SqlServerStandIn
                     }
                     finally
                     {
-                        foreach (var v in vars.Values)
-                            varsById.Remove(v.Id);
+                        EndScope();
                     }
                 }
             }
@@ -59,7 +58,25 @@ namespace SqlServerStandIn
 
         Translator T => new Translator(this);
 
+        // Runs a statement; what it held (function results, inline functions' parameters) is released after it.
         void Exec(TSqlStatement st)
+        {
+            int mark = held.Count;
+            try
+            {
+                ExecStatement(st);
+            }
+            finally
+            {
+                for (int i = held.Count - 1; i >= mark; i--)
+                {
+                    held[i]();
+                    held.RemoveAt(i);
+                }
+            }
+        }
+
+        void ExecStatement(TSqlStatement st)
         {
             switch (st)
             {
@@ -121,11 +138,15 @@ namespace SqlServerStandIn
                     break;
                 case BreakStatement _: throw new BreakSignal();
                 case ContinueStatement _: throw new ContinueSignal();
-                case ReturnStatement _: throw new ReturnSignal();
+                case ReturnStatement r: throw new ReturnSignal { Value = r.Expression == null ? null : Eval(r.Expression) };
                 case PrintStatement p:
                     Sink?.Message(SqlType.ToText(Eval(p.Expression) ?? ""));
                     break;
                 case ExecuteStatement ex: Execute(ex); break;
+                case ProcedureStatementBodyBase body: Define(body); break;
+                case DropFunctionStatement df: DropModules(df, "function", "FN", "IF", "TF"); break;
+                case DropProcedureStatement dp: DropModules(dp, "procedure", "P"); break;
+                case DeclareTableVariableStatement dt: DeclareTable(dt.Body); break;
                 default:
                     throw new SqlError(40000, "Not supported by the SQL Server stand-in: " + st.GetType().Name + ".");
             }
@@ -249,16 +270,16 @@ namespace SqlServerStandIn
             }
         }
 
-        // EXEC('...') / EXEC(@sql): the text runs as its own batch.
+        // EXEC('...') / EXEC(@sql): the text runs as its own batch; EXEC proc runs a procedure.
         void Execute(ExecuteStatement ex)
         {
             if (ex.ExecuteSpecification.ExecutableEntity is ExecutableStringList list)
             {
                 string text = string.Concat(list.Strings.Select(x => SqlType.ToText(Constant(x) ?? "")));
                 ExecuteBatch(text);
-                return;
             }
-            throw new SqlError(40000, "Not supported by the SQL Server stand-in: EXEC of a procedure.");
+            else
+                ExecProcedure(ex.ExecuteSpecification, (ExecutableProcedureReference)ex.ExecuteSpecification.ExecutableEntity);
         }
     }
 }

@@ -14,6 +14,7 @@ namespace SqlServerStandIn
         public string Name;
         public SqlType Type;
         public object Value;   // storage form
+        public string Table, TableKey;   // table variables: their temp table
     }
 
     public sealed class ResultSet
@@ -52,7 +53,7 @@ namespace SqlServerStandIn
             {
                 if (Find(name) != null)
                     throw new SqlError(1801, $"Database '{name}' already exists. Choose a different database name.");
-                using (var c = new SqliteConnection("Data Source=" + PathOf(name)))
+                using (var c = new SqliteConnection("Pooling=False;Data Source=" + PathOf(name)))
                 {
                     c.Open();
                     using (var cmd = c.CreateCommand())
@@ -61,7 +62,6 @@ namespace SqlServerStandIn
                         cmd.ExecuteNonQuery();
                     }
                 }
-                SqliteConnection.ClearAllPools();
             }
         }
     }
@@ -89,9 +89,10 @@ namespace SqlServerStandIn
         public Session(string database, string login)
         {
             Login = login;
-            conn = new SqliteConnection("Data Source=:memory:");
+            conn = new SqliteConnection("Pooling=False;Data Source=:memory:");
             conn.Open();
             Functions.Register(conn);
+            conn.CreateFunction("udf", (object[] a) => CallScalar(a), false);
             db = conn.Handle;
             raw.sqlite3_busy_timeout(db, 30000);
             Database = Attach(database);
@@ -336,6 +337,7 @@ namespace SqlServerStandIn
             }
             NoCount = false;
             vars.Clear();
+            freeTables.Clear();
             foreach (var t in Exec("SELECT name FROM temp.sqlite_master WHERE type = 'table'")?.Rows ?? new List<object[]>())
                 Exec("DROP TABLE temp." + Translator.Q((string)t[0]));
             Use(database, false);

@@ -1,5 +1,5 @@
 // Stand-in for SQL Server's network side: the TDS 7.4 protocol as System.Data.SqlClient speaks it
-// (prelogin without encryption, login7 with a SQL login, SQL batches, sp_executesql RPCs, transaction manager requests).
+// (prelogin without encryption, login7 with a SQL login, SQL batches, sp_executesql and procedure RPCs, transaction manager requests).
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -275,9 +275,10 @@ namespace SqlServerStandIn
                 }
                 bool failed = Execute(() =>
                 {
-                    if (!proc.Equals("sp_executesql", StringComparison.OrdinalIgnoreCase) || ps.Count == 0)
-                        throw new SqlError(2812, $"Could not find stored procedure '{proc}'.");
-                    session.ExecuteBatch(SqlType.ToText(ps[0].Var.Value), ps.Skip(2).Select(p => p.Var));
+                    if (!proc.Equals("sp_executesql", StringComparison.OrdinalIgnoreCase))
+                        session.CallProcedure(proc, ps.Select(p => p.Var).ToList());
+                    else if (ps.Count > 0)
+                        session.ExecuteBatch(SqlType.ToText(ps[0].Var.Value), ps.Skip(2).Select(p => p.Var));
                 });
                 if (!failed)
                     for (int i = 0; i < ps.Count; i++)

@@ -84,7 +84,7 @@ namespace SqlServerStandIn
             var spec = st.InsertSpecification;
             if (spec.OutputClause != null || spec.OutputIntoClause != null)
                 throw NotSupported("OUTPUT");
-            if (!(spec.Target is NamedTableReference nt))
+            if (!(Resolve(spec.Target) is NamedTableReference nt))
                 throw NotSupported("INSERT into " + spec.Target.GetType().Name);
             var sc = new Scope(null);
             string with = With(st.WithCtesAndXmlNamespaces, sc);
@@ -176,7 +176,7 @@ namespace SqlServerStandIn
         // The table an UPDATE/DELETE changes; with a FROM clause it may be an alias declared there.
         Source Target(TableReference tr, FromClause fromClause, Scope sc, out string from)
         {
-            if (!(tr is NamedTableReference nt))
+            if (!(Resolve(tr) is NamedTableReference nt))
                 throw NotSupported("this UPDATE/DELETE target");
             from = null;
             if (fromClause == null)
@@ -489,9 +489,19 @@ namespace SqlServerStandIn
             return r;
         }
 
+        // A table variable as the temp table that holds it.
+        TableReference Resolve(TableReference tr)
+        {
+            if (!(tr is VariableTableReference vt))
+                return tr;
+            var name = new SchemaObjectName();
+            name.Identifiers.Add(new Identifier { Value = s.Var(vt.Variable.Name).Table ?? throw new SqlError(1087, $"Must declare the table variable \"{vt.Variable.Name}\".", 15) });
+            return new NamedTableReference { SchemaObject = name, Alias = vt.Alias };
+        }
+
         string Table(TableReference tr, Scope sc)
         {
-            switch (tr)
+            switch (Resolve(tr))
             {
                 case NamedTableReference nt:
                     {
@@ -526,6 +536,29 @@ namespace SqlServerStandIn
                     return Table(uj.FirstTableReference, sc) + " CROSS JOIN " + Table(uj.SecondTableReference, sc);
                 case JoinParenthesisTableReference jp:
                     return "(" + Table(jp.Join, sc) + ")";
+                case SchemaObjectFunctionTableReference ft:
+                    {
+                        var so = ft.SchemaObject;
+                        string db = s.Attach(so.DatabaseIdentifier?.Value ?? s.Database), alias = ft.Alias?.Value ?? so.BaseIdentifier.Value;
+                        var m = s.FindModule(db, so.BaseIdentifier.Value);
+                        if (m == null || m.Type != "IF" && m.Type != "TF")
+                            throw new SqlError(208, $"Invalid object name '{so.BaseIdentifier.Value}'.");
+                        var args = ft.Parameters.Select(p => s.Constant(p)).ToList();   // evaluated once, before the statement
+                        List<Col> cols;
+                        string sql;
+                        if (m.Type == "IF")
+                            sql = "(" + s.CallInline(m, args, out cols) + ")";
+                        else
+                        {
+                            string t = s.CallTable(m, args);
+                            cols = s.Columns("temp", t);
+                            sql = "temp." + Q(t);
+                        }
+                        sc.Sources.Add(new Source { Alias = alias, Cols = cols });
+                        return sql + " AS " + Q(alias);
+                    }
+                case PivotedTableReference pv:
+                    return Pivot(pv, sc);
                 case QueryDerivedTable dt:
                     {
                         string alias = dt.Alias.Value;
@@ -543,6 +576,24 @@ namespace SqlServerStandIn
             }
         }
 
+        // PIVOT (AGG(value) FOR col IN ([a], [b])): grouped by the source's other columns, one CASE per listed value.
+        string Pivot(PivotedTableReference pv, Scope sc)
+        {
+            var inner = new Scope(sc.Parent);
+            string from = Table(pv.TableReference, inner);
+            var srcCols = inner.Sources.SelectMany(x => x.Cols ?? throw NotSupported("PIVOT over a source of unknown columns")).ToList();
+            string pivot = pv.PivotColumn.MultiPartIdentifier.Identifiers.Last().Value, value = pv.ValueColumns[0].MultiPartIdentifier.Identifiers.Last().Value;
+            var pivotType = FindCol(srcCols, pivot, null).Type;
+            var valueType = FindCol(srcCols, value, null).Type;
+            string agg = pv.AggregateFunctionIdentifier.Identifiers.Last().Value.ToLowerInvariant();
+            var groups = srcCols.Where(c => !Ci.Equals(c.Name, pivot) && !Ci.Equals(c.Name, value)).ToList();
+            var cols = groups.Concat(pv.InColumns.Select(i => new Col(i.Value, agg == "count" ? SqlType.Int : valueType))).ToList();
+            string select = string.Join(", ", groups.Select(c => Q(c.Name)).Concat(pv.InColumns.Select(i =>
+                $"{agg}(CASE WHEN {Q(pivot)} = {(pivotType != null && !pivotType.IsString ? i.Value : Lit(i.Value) + " COLLATE CI")} THEN {Q(value)} END) AS {Q(i.Value)}")));
+            sc.Sources.Add(new Source { Alias = pv.Alias.Value, Cols = cols });
+            return $"(SELECT {select} FROM {from}{(groups.Count > 0 ? " GROUP BY " + string.Join(", ", groups.Select(c => Q(c.Name))) : "")}) AS {Q(pv.Alias.Value)}";
+        }
+
         // ---------- system views ----------
 
         static List<Col> Cols(string spec) => spec.Split(',').Select(p => p.Split(':')).Select(p => new Col(p[0], SqlType.Parse(p[1]))).ToList();
@@ -558,9 +609,12 @@ namespace SqlServerStandIn
                 case "sys.objects":
                     {
                         string types = view.ToLowerInvariant() == "tables" ? "'table'" : view.ToLowerInvariant() == "views" ? "'view'" : "'table','view'";
-                        return ($"SELECT name COLLATE CI AS name, rowid AS object_id, 1 AS schema_id, 0 AS principal_id, 0 AS parent_object_id, CASE type WHEN 'table' THEN 'U ' ELSE 'V ' END AS type, "
+                        string modules = view.ToLowerInvariant() != "objects" || !s.HasModules(db) ? ""
+                            : " UNION ALL SELECT name, rowid + 1000000000, 1, 0, 0, substr(type || ' ', 1, 2), CASE type WHEN 'FN' THEN 'SQL_SCALAR_FUNCTION' WHEN 'IF' THEN 'SQL_INLINE_TABLE_VALUED_FUNCTION' "
+                            + $"WHEN 'TF' THEN 'SQL_TABLE_VALUED_FUNCTION' ELSE 'SQL_STORED_PROCEDURE' END, '2000-01-01 00:00:00.000', '2000-01-01 00:00:00.000', 0 FROM {Q(db)}.\"__modules\"";
+                        return ($"SELECT name COLLATE CI AS name, rowid AS object_id, 1 AS schema_id, 0 AS principal_id, 0 AS parent_object_id, CASE type WHEN 'table' THEN 'U ' ELSE 'V ' END COLLATE CI AS type, "
                             + $"CASE type WHEN 'table' THEN 'USER_TABLE' ELSE 'VIEW' END AS type_desc, '2000-01-01 00:00:00.000' AS create_date, '2000-01-01 00:00:00.000' AS modify_date, 0 AS is_ms_shipped "
-                            + $"FROM {m} WHERE type IN ({types}) AND {user}",
+                            + $"FROM {m} WHERE type IN ({types}) AND {user}{modules}",
                             Cols("name:SYSNAME,object_id:INT,schema_id:INT,principal_id:INT,parent_object_id:INT,type:CHAR(2),type_desc:NVARCHAR(60),create_date:DATETIME,modify_date:DATETIME,is_ms_shipped:BIT"));
                     }
                 case "sys.columns":
@@ -866,9 +920,16 @@ namespace SqlServerStandIn
         (string, SqlType) Function(FunctionCall f, Scope sc)
         {
             string name = f.FunctionName.Value.ToUpperInvariant();
-            if (f.CallTarget != null)
-                throw NotSupported("user-defined function " + f.FunctionName.Value);
             var ps = f.Parameters;
+            if (f.CallTarget is MultiPartIdentifierCallTarget ct)
+            {
+                var ids = ct.MultiPartIdentifier.Identifiers;
+                string db = ids.Count > 1 ? s.Attach(ids[0].Value) : s.Database;
+                var m = s.FindModule(db, f.FunctionName.Value);
+                if (m == null || m.Type != "FN")
+                    throw new SqlError(4121, $"Cannot find either column \"{ids.Last().Value}\" or the user-defined function or aggregate \"{ids.Last().Value}.{f.FunctionName.Value}\", or the name is ambiguous.");
+                return ($"udf({Lit(db)}, {Lit(m.Name)}{string.Concat(ps.Select(p => ", " + E(p, sc).S))})", m.ReturnType);
+            }
             (string S, SqlType T) A(int i) => E(ps[i], sc);
             string All() => string.Join(", ", ps.Select(p => E(p, sc).S));
             string distinct = f.UniqueRowFilter == UniqueRowFilter.Distinct ? "DISTINCT " : "";
@@ -922,6 +983,7 @@ namespace SqlServerStandIn
                 case "SUSER_SNAME": case "SUSER_NAME": case "USER_NAME": case "CURRENT_USER": return (Lit(s.Login), SqlType.SysName);
                 case "HOST_NAME": return (Lit(Environment.MachineName), SqlType.SysName);
                 case "APP_NAME": return ("''", SqlType.SysName);
+                case "QUOTENAME": return ($"quotename({A(0).S}, {(ps.Count > 1 ? A(1).S : "'['")})", SqlType.SysName);
                 default:
                     throw new SqlError(195, $"'{f.FunctionName.Value}' is not a recognized built-in function name.");
             }
@@ -949,6 +1011,9 @@ namespace SqlServerStandIn
             if (db == null)
                 return "NULL";
             string type = ps.Count > 1 ? SqlType.ToText(s.Constant(ps[1])).Trim().ToUpperInvariant() : null;
+            var m = type == null || type == "FN" || type == "IF" || type == "TF" || type == "P" ? s.FindModule(db, name) : null;
+            if (m != null && (type == null || type == m.Type))
+                return m.Id.ToString();
             string types = type == null ? "'table','view'" : type == "U" ? "'table'" : type == "V" ? "'view'" : null;
             if (types == null)
                 return "NULL";

@@ -730,6 +730,27 @@ namespace SyncMerkez.Classes
             return deger == null ? string.Empty : deger.ToString().Trim();
         }
 
+        internal static void BeginGenius3Transaction() => genius3Conn.BeginTransaction();
+
+        internal static void CommitGenius3Transaction() => genius3Conn.CommitTransaction();
+
+        internal static void RollbackGenius3Transaction() => genius3Conn?.RoolBackTransaction();
+
+        internal static int ExecuteNonQueryGenius3Transaction(string sql, params DinamikSqlParameter[] parametreler)
+        {
+            return Calistir(genius3Conn, sql, parametreler);
+        }
+
+        /// <summary>Declared length of a text column; 0 (no limit) for MAX or an unknown column.</summary>
+        internal static int GetColumnLengthGenius3(string tablo, string kolon)
+        {
+            object deger = Deger(genius3Conn, @"SELECT CHARACTER_MAXIMUM_LENGTH FROM INFORMATION_SCHEMA.COLUMNS
+                                                WHERE TABLE_NAME=@Tablo AND COLUMN_NAME=@Kolon",
+                P("@Tablo", tablo), P("@Kolon", kolon));
+            int uzunluk = deger == null ? 0 : Convert.ToInt32(deger);
+            return uzunluk < 0 ? 0 : uzunluk;
+        }
+
         #endregion
 
         #region Enpos (açık Enpos işleminde)

@@ -1,4 +1,5 @@
 using System.Reflection;
+using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
 [assembly: AssemblyTitle("SyncMerkez")]
@@ -6,3 +7,4 @@ using System.Runtime.InteropServices;
 [assembly: ComVisible(false)]
 [assembly: AssemblyVersion("26.1.0.0")]
 [assembly: AssemblyFileVersion("26.1.0.0")]
+[assembly: InternalsVisibleTo("Tests")]

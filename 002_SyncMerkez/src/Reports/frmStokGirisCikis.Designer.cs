@@ -273,7 +273,7 @@ namespace SyncMerkez.Reports
             // clmStokIsmi
             // 
             this.clmStokIsmi.Caption = "Stok Ismi";
-            this.clmStokIsmi.FieldName = "StokIsmi";
+            this.clmStokIsmi.FieldName = "Isim";
             this.clmStokIsmi.Name = "clmStokIsmi";
             this.clmStokIsmi.Visible = true;
             this.clmStokIsmi.VisibleIndex = 6;
