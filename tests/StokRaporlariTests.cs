@@ -156,10 +156,12 @@ DELETE FROM DEPOLAR WHERE dep_no IN (911, 912);");
         public void StokSiparisAnaliziSuggestsSalesLessStockOnHand()
         {
             // Installed as FrmAnaForm.CreateMikroObjects does.
-            foreach (string fonksiyon in new[] { SyncMerkez.Properties.Resources.DinamikSiparisEldekiMiktar, SyncMerkez.Properties.Resources.DinamikSonSiparisMiktari })
+            foreach (string fonksiyon in new[] { "DinamikSiparisEldekiMiktar", "DinamikSonSiparisMiktari" })
             {
+                SqlHelper.UzakMikroConn.CreateParameters(0);
+                SqlHelper.UzakMikroConn.ExecuteNonQuery(CommandType.Text, $"IF OBJECT_ID('dbo.{fonksiyon}') IS NOT NULL DROP FUNCTION [dbo].[{fonksiyon}]");
                 SqlHelper.UzakMikroConn.CreateParameters(1);
-                SqlHelper.UzakMikroConn.AddParameters(0, "@AlterSPQuery", fonksiyon);
+                SqlHelper.UzakMikroConn.AddParameters(0, "@AlterSPQuery", SyncMerkez.Properties.Resources.ResourceManager.GetString(fonksiyon));
                 SqlHelper.UzakMikroConn.ExecuteNonQuery(CommandType.Text, "EXEC(@AlterSPQuery)");
             }
             int grupID = Convert.ToInt32(Deger(SqlHelper.SyncConn, "INSERT INTO SIPARIS_GRUPLARI (GrupIsmi, MikroKaynakDepoNo) VALUES ('T8 GRUP', 911); SELECT GrupID FROM SIPARIS_GRUPLARI WHERE GrupIsmi='T8 GRUP'"));

@@ -127,6 +127,8 @@ namespace SyncMerkez.Forms
             mnYardim = new DevExpress.XtraBars.BarSubItem();
             btnUzaktanDestek = new DevExpress.XtraBars.BarButtonItem();
             btnSorunBildir = new DevExpress.XtraBars.BarButtonItem();
+            btnBakim = new DevExpress.XtraBars.BarButtonItem();
+            tmrYetkiKontrolu = new System.Windows.Forms.Timer(components);
             barManager1 = new DevExpress.XtraBars.BarManager(components);
             bar3 = new DevExpress.XtraBars.Bar();
             barDockControlTop = new DevExpress.XtraBars.BarDockControl();
@@ -149,7 +151,7 @@ namespace SyncMerkez.Forms
             this.btnEvrakYazdirmaParametreleri,
             this.btnEvrakTaslakDosyalariniYukle});
             this.ribbon.Location = new System.Drawing.Point(0, 0);
-            this.ribbon.MaxItemId = 92;
+            this.ribbon.MaxItemId = 93;
             this.ribbon.Name = "ribbon";
             this.ribbon.Pages.AddRange(new DevExpress.XtraBars.Ribbon.RibbonPage[] {
             this.rpSubeIslemleri,
@@ -169,6 +171,7 @@ namespace SyncMerkez.Forms
             this.applicationMenu1.ItemLinks.Add(this.btnHakkinda);
             this.applicationMenu1.ItemLinks.Add(this.barItemUpdate);
             this.applicationMenu1.ItemLinks.Add(this.btnCikis);
+            this.applicationMenu1.ItemLinks.Add(this.mnYardim);
             this.applicationMenu1.Name = "applicationMenu1";
             this.applicationMenu1.Ribbon = this.ribbon;
             // 
@@ -815,6 +818,7 @@ namespace SyncMerkez.Forms
             // rpgGenelAyarlar
             // 
             this.rpgGenelAyarlar.ItemLinks.Add(this.btnGenelAyarlar);
+            this.rpgGenelAyarlar.ItemLinks.Add(this.btnBakim);
             this.rpgGenelAyarlar.Name = "rpgGenelAyarlar";
             this.rpgGenelAyarlar.Text = "Genel Ayarlar";
             // 
@@ -1079,6 +1083,19 @@ namespace SyncMerkez.Forms
             this.btnSorunBildir.Caption = "Sorun Bildir / Yardım İste ";
             this.btnSorunBildir.Id = 76;
             this.btnSorunBildir.Name = "btnSorunBildir";
+            // 
+            // btnBakim
+            // 
+            this.btnBakim.Caption = "Bakım";
+            this.btnBakim.Id = 92;
+            this.btnBakim.Name = "btnBakim";
+            this.btnBakim.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(btnBakim_ItemClick);
+            // 
+            // tmrYetkiKontrolu
+            // 
+            this.tmrYetkiKontrolu.Enabled = true;
+            this.tmrYetkiKontrolu.Interval = 2000;
+            this.tmrYetkiKontrolu.Tick += new System.EventHandler(this.tmrYetkiKontrolu_Tick);
             // 
             // barManager1
             // 

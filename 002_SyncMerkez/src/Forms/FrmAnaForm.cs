@@ -122,6 +122,8 @@ namespace SyncMerkez.Forms
         private BarSubItem mnYardim;
         private BarButtonItem btnUzaktanDestek;
         private BarButtonItem btnSorunBildir;
+        private BarButtonItem btnBakim;
+        private System.Windows.Forms.Timer tmrYetkiKontrolu;
         private BarButtonItem btnIBMCariIslemleri;
         private RibbonPageGroup rpgCariIslemleri;
         private BarButtonItem btnEnposCariIslemleri;

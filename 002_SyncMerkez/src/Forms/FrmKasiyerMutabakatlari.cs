@@ -210,7 +210,6 @@ namespace SyncMerkez.Forms
 
         private void Listele()
         {
-            if (cmbSube.SelectedItem == null) return;
             try
             {
                 MutabakatlariGetir();
@@ -458,6 +457,7 @@ namespace SyncMerkez.Forms
 
         private void cmbSube_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (cmbSube.SelectedItem == null) return;
             try
             {
                 KasalariYukle();
@@ -472,7 +472,7 @@ namespace SyncMerkez.Forms
 
         private void dtpTarih_ValueChanged(object sender, EventArgs e)
         {
-            Listele();
+            if (cmbSube.SelectedItem != null) Listele();
         }
 
         private void FrmKasiyerMutabakatlari_Shown(object sender, EventArgs e)

@@ -29,6 +29,8 @@ namespace SyncMerkez.Forms
         {
             int dxa;
             ReportClass curr_report_format = crystalReportViewer1.ReportSource as ReportClass;
+            // Under Mono the form is auto-scaled (and resized) inside InitializeComponent, before a caller sets ReportSource.
+            if (curr_report_format == null) return;
             // ReportSource must be a ReportClass before the form is shown or resized, since
             // PrintOptions is read from it.
             if ((curr_report_format as ReportDocument).PrintOptions.PaperSize == PaperSize.PaperA3)

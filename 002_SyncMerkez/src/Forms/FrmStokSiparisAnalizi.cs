@@ -31,8 +31,7 @@ namespace SyncMerkez.Forms
             {
                 cmbDepo.Items.Add(new ListItem(row["Aciklama"].ToString(), row["DepoNo"]));
             }
-            if (cmbDepo.Items.Count > 0)
-                cmbDepo.SelectedIndex = 0;
+            cmbDepo.SelectedIndex = ((cmbDepo.Items.Count > 0) ? 0 : (-1));
         }
 
         private void DurumAyarla(string durum, Color renk)
