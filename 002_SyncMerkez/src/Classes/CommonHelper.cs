@@ -305,7 +305,7 @@ WHERE type = 'FN' AND name = 'OrtalamaAlisFiyatiGetir'";
                 if (functionExists == 0)
                 {
                     string createFunctionSql = $@"
-CREATE FUNCTION {dbAdi}.dbo.OrtalamaAlisFiyatiGetir
+CREATE FUNCTION dbo.OrtalamaAlisFiyatiGetir
 (
     @StokKodu VARCHAR(50)
 )
@@ -337,7 +337,8 @@ BEGIN
     
     RETURN ISNULL(@OrtalamaFiyat, 0)
 END";
-                    SqlHelper.MikroSysConn.ExecuteNonQuery(CommandType.Text, createFunctionSql);
+                    SqlHelper.UzakMikroConn.CreateParameters(0);
+                    SqlHelper.UzakMikroConn.ExecuteNonQuery(CommandType.Text, createFunctionSql);
                     WriteLog("OrtalamaAlisFiyatiFonksiyonuOlustur()", "OrtalamaAlisFiyatiGetir fonksiyonu başarıyla oluşturuldu.");
                 }
             }

@@ -239,7 +239,7 @@ namespace SyncMerkez.Forms
 		                            sto_isim StokIsmi,
 		                            dep_no DepoNo,
 		                            dep_adi DepoAdi,                                    
-		                            (SELECT dbo.fn_DepodakiMiktar(sto_kod,dep_no,'20180711')) Devir,
+		                            (SELECT dbo.fn_DepodakiMiktar(sto_kod,dep_no,DATEADD(DAY,-1,@BaslangicTarihi))) Devir,
 		                            ISNULL((SELECT SUM(sth_miktar) FROM STOK_HAREKETLERI WHERE #TARIH_KRITERI# AND sth_stok_kod = sto_kod AND sth_giris_depo_no=dep_no AND #SRM_KRITER# AND sth_tip = 0 AND sth_cins <> 4),0) GirisMiktari,
 		                            ISNULL((SELECT (CASE WHEN @VergiDahil=1 THEN ISNULL(SUM(sth_tutar-sth_iskonto1-sth_iskonto2-sth_iskonto3-sth_iskonto4-sth_iskonto5-sth_iskonto6+sth_vergi),0) 
 ELSE ISNULL(SUM(sth_tutar-sth_iskonto1-sth_iskonto2-sth_iskonto3-sth_iskonto4-sth_iskonto5-sth_iskonto6),0) END) FROM STOK_HAREKETLERI WHERE #TARIH_KRITERI# AND sth_stok_kod = sto_kod AND sth_giris_depo_no=dep_no AND #SRM_KRITER# AND sth_tip = 0 AND sth_cins <> 4),0) GirisTutari,

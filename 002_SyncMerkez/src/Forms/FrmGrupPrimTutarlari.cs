@@ -322,12 +322,12 @@ SELECT
     MAX(PP.yuzde2) AS Oran2,
     MAX(PP.yuzde3) AS Oran3
 FROM 
-    {Ayarlar.MikroSysVeritabaniAdi}.dbo.STOK_HAREKETLERI SH_ANA WITH (NOLOCK)
-    INNER JOIN {Ayarlar.MikroSysVeritabaniAdi}.dbo.STOKLAR STO WITH (NOLOCK) 
+    {Ayarlar.MikroSysVeritabaniAdi}_{Ayarlar.VeritabaniKodu}.dbo.STOK_HAREKETLERI SH_ANA WITH (NOLOCK)
+    INNER JOIN {Ayarlar.MikroSysVeritabaniAdi}_{Ayarlar.VeritabaniKodu}.dbo.STOKLAR STO WITH (NOLOCK) 
         ON SH_ANA.sth_stok_kod = STO.sto_kod
-    INNER JOIN {Ayarlar.MikroSysVeritabaniAdi}.dbo.DEPOLAR DEP WITH (NOLOCK) 
+    INNER JOIN {Ayarlar.MikroSysVeritabaniAdi}_{Ayarlar.VeritabaniKodu}.dbo.DEPOLAR DEP WITH (NOLOCK) 
         ON SH_ANA.sth_depono = DEP.dep_no
-    LEFT JOIN {Ayarlar.MikroSysVeritabaniAdi}.dbo.{grupTablosu} GRP WITH (NOLOCK) 
+    LEFT JOIN {Ayarlar.MikroSysVeritabaniAdi}_{Ayarlar.VeritabaniKodu}.dbo.{grupTablosu} GRP WITH (NOLOCK) 
         ON STO.{stokGrupAlani} = GRP.{grupAlanKodu}
     LEFT JOIN {Ayarlar.DinamikVeritabaniAdi}.dbo.PrimParametreleri PP WITH (NOLOCK) 
         ON GRP.{grupAlanKodu} = PP.grup_kodu COLLATE Turkish_CI_AS
@@ -387,7 +387,7 @@ ORDER BY
                 SqlHelper.UzakMikroConn.AddParameters(1, "@BaslangicTarihi", dtpBaslangicTarihi.Value.Date);
                 // The end date is pushed to the last millisecond of its day so that BETWEEN
                 // includes sales made during the whole end day, not only at midnight.
-                SqlHelper.UzakMikroConn.AddParameters(2, "@BitisTarihi", dtpBitisTarihi.Value.Date.AddDays(1).AddMilliseconds(-1));
+                SqlHelper.UzakMikroConn.AddParameters(2, "@BitisTarihi", dtpBitisTarihi.Value.Date.AddDays(1).AddMilliseconds(-3));
 
                 DataSet ds = SqlHelper.UzakMikroConn.ExecuteDataSet(CommandType.Text, sql);
 

@@ -116,6 +116,7 @@ namespace SyncMerkez.Forms
                     "INNER JOIN STOKLAR s WITH (NOLOCK) ON sh.sth_stok_kod = s.sto_kod\r\n" +
                     "INNER JOIN STOK_ANA_GRUPLARI SAG WITH (NOLOCK) ON s.sto_anagrup_kod = SAG.san_kod\r\n" +
                     "WHERE sh.sth_pos_satis = 1\r\n" +
+                    "  AND sh.sth_tip = 1\r\n" +
                     "  AND sh.sth_belge_tarih BETWEEN @Baslangic AND @Bitis\r\n" +
                     "  #DEPO#\r\n" +
                     "GROUP BY SAG.san_isim\r\n" +

@@ -68,7 +68,7 @@ namespace SyncMerkez.Forms
             // stay in step, because the parameter is only added when this value is not -1.
             string whereDepoNumarasi = selectedDepo == -1 ? "" : "AND D.dep_no = @DepoNumarasi";
             string whereDepoNumarasiIade = selectedDepo == -1 ? "" : "AND D.dep_no = @DepoNumarasi";
-            string joinNoClause = "CHH.cha_Guid = SH.sth_fat_uid";
+            string joinNoClause = "CHH.cha_Guid = SH.sth_fat_uid AND SH.sth_RECno = (SELECT MIN(SH1.sth_RECno) FROM " + Ayarlar.MikroSysVeritabaniAdi + "_" + Ayarlar.VeritabaniKodu + ".dbo.STOK_HAREKETLERI SH1 WHERE SH1.sth_fat_uid = CHH.cha_Guid)";
             // Sales rows keep their sign and returns are multiplied by -1, so the outer SUM gives
             // net figures per warehouse and day. Sales take the warehouse from sth_cikis_depo_no
             // and returns from sth_giris_depo_no, so one warehouse number filters the stock
@@ -189,7 +189,7 @@ ORDER BY GST.depo_adi, GST.tarih";
                 // The end bound is one millisecond before the next midnight, so BETWEEN takes in
                 // rows timed later on the chosen last day. For example, day D becomes D
                 // 23:59:59.999. With "Tüm Tarihler" checked, the last day is the server's today.
-                tarih2 = chbTumTarihler.Checked ? Classes.SqlHelper.GetServerToday(true).Date.AddDays(1).AddMilliseconds(-1) : dtpBitisTarihi.Value.Date.AddDays(1).AddMilliseconds(-1);
+                tarih2 = chbTumTarihler.Checked ? Classes.SqlHelper.GetServerToday(true).Date.AddDays(1).AddMilliseconds(-3) : dtpBitisTarihi.Value.Date.AddDays(1).AddMilliseconds(-3);
 
                 string sorgu = GunlukSatisSorgusuOlustur();
 

@@ -172,7 +172,7 @@ FROM
     ) 
     UNION ALL 
     (
-        SELECT {depoSelect}SH_ANA.sth_tarih tarih,
+        SELECT {depoSelect.Replace("sth_cikis_depo_no", "sth_giris_depo_no")}SH_ANA.sth_tarih tarih,
             0 satis_toplami,
             (CASE WHEN {vergiKDVli}=1 THEN ISNULL(SUM(SH_ANA.sth_tutar-SH_ANA.sth_iskonto1-SH_ANA.sth_iskonto2-SH_ANA.sth_iskonto3-SH_ANA.sth_iskonto4-SH_ANA.sth_iskonto5-SH_ANA.sth_iskonto6+SH_ANA.sth_vergi),0) 
                 ELSE ISNULL(SUM(SH_ANA.sth_tutar-SH_ANA.sth_iskonto1-SH_ANA.sth_iskonto2-SH_ANA.sth_iskonto3-SH_ANA.sth_iskonto4-SH_ANA.sth_iskonto5-SH_ANA.sth_iskonto6),0) END) satis_iade_toplami,
@@ -185,7 +185,7 @@ FROM
         FROM {dbName}.dbo.STOK_HAREKETLERI SH_ANA WITH (NOLOCK) {depoJoin}
         WHERE SH_ANA.sth_tip=0 AND SH_ANA.sth_cins IN (0,1) AND SH_ANA.sth_normal_iade=1 AND #IADE_EVRAK_TIPI# AND
             SH_ANA.sth_tarih BETWEEN '{baslangicDate}' AND '{bitisDate}'{depoWhere.Replace("sth_cikis_depo_no", "sth_giris_depo_no")}
-        GROUP BY {depoGroup}SH_ANA.sth_tarih,SH_ANA.sth_stok_kod 
+        GROUP BY {depoGroup.Replace("sth_cikis_depo_no", "sth_giris_depo_no")}SH_ANA.sth_tarih,SH_ANA.sth_stok_kod 
     )
     ) AS T ON {(depoBasinda ? "T.depo_no=TA.depo_no AND " : "")}T.tarih=TA.tarih 
     GROUP BY {(depoBasinda ? "TA.depo_no, TA.depo_adi, " : "")}TA.tarih 
@@ -196,7 +196,7 @@ OPTION (MAXRECURSION 0)";
 
                 // The query text carries the #SATIS_EVRAK_TIPI# and #IADE_EVRAK_TIPI# markers.
                 // This call must stay before the execute that follows.
-                query = CommonHelper.StoredProcedureEvrakTipiAyarla(query);
+                query = CommonHelper.StoredProcedureEvrakTipiAyarla(query).Replace("''''", "'");
                 DataTable dt = SqlHelper.SyncConn.ExecuteDataSet(CommandType.Text, query).Tables[0];
 
                 // Computed columns are added after the query returns. The Contains checks keep a

@@ -118,6 +118,8 @@ ORDER BY {(depoBasinda ? "T.depo_no, " : "")}T.tarih";
                 dt.Columns.Add("BrutKarlilik", typeof(decimal));
                 dt.Columns.Add("NetKarlilik", typeof(decimal));
                 dt.Columns.Add("NetKarlilikYuzdesi", typeof(decimal));
+                dt.Columns["NetSatisToplami"].SetOrdinal(dt.Columns["alis_toplami"].Ordinal);
+                dt.Columns["BrutKarlilik"].SetOrdinal(dt.Columns["fire_sarf_toplami"].Ordinal);
 
                 foreach (DataRow row in dt.Rows)
                 {
@@ -161,11 +163,10 @@ ORDER BY {(depoBasinda ? "T.depo_no, " : "")}T.tarih";
             dgvRapor.Columns["tarih"].DefaultCellStyle.Format = "dd.MM.yyyy";
 
             string[] kolonlar = { "satis_toplami", "satis_iade_toplami", "NetSatisToplami", "alis_toplami", "BrutKarlilik", "fire_sarf_toplami", "NetKarlilik", "NetKarlilikYuzdesi" };
-            string[] basliklar = { "Satış Toplamı", "Satış İade", "Net Satış", "Satın Alma Şartı Maliyeti", "Brüt Karlılık", "Fire/Sarf", "Net Karlılık", "Karlılık %" };
+            string[] basliklar = { "Satış Toplamı", "Satış İade", "Net Satış", "Şart Maliyeti", "Brüt Karlılık", "Fire/Sarf", "Net Karlılık", "Karlılık %" };
             for (int i = 0; i < kolonlar.Length; i++)
             {
                 dgvRapor.Columns[kolonlar[i]].HeaderText = basliklar[i];
-                dgvRapor.Columns[kolonlar[i]].DisplayIndex = dgvRapor.Columns.Count - kolonlar.Length + i;
                 dgvRapor.Columns[kolonlar[i]].DefaultCellStyle.Format = "N2";
                 dgvRapor.Columns[kolonlar[i]].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
             }

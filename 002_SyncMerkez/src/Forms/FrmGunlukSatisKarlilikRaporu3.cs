@@ -81,6 +81,8 @@ ORDER BY T.tarih";
                 dt.Columns.Add("BrutKarlilik", typeof(decimal));
                 dt.Columns.Add("NetKarlilik", typeof(decimal));
                 dt.Columns.Add("NetKarlilikYuzdesi", typeof(decimal));
+                dt.Columns["NetSatisToplami"].SetOrdinal(dt.Columns["maliyet_toplami"].Ordinal);
+                dt.Columns["BrutKarlilik"].SetOrdinal(dt.Columns["hizmet_toplami"].Ordinal);
 
                 foreach (DataRow row in dt.Rows)
                 {
@@ -125,7 +127,6 @@ ORDER BY T.tarih";
             for (int i = 0; i < kolonlar.Length; i++)
             {
                 dgvRapor.Columns[kolonlar[i]].HeaderText = basliklar[i];
-                dgvRapor.Columns[kolonlar[i]].DisplayIndex = i + 1;
                 dgvRapor.Columns[kolonlar[i]].DefaultCellStyle.Format = "N2";
                 dgvRapor.Columns[kolonlar[i]].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
             }

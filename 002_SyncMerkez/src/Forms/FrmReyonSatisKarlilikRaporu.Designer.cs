@@ -76,7 +76,7 @@ namespace SyncMerkez.Forms
             // 
             this.lblSrmMerkezi.AutoSize = true;
             this.lblSrmMerkezi.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
-            this.lblSrmMerkezi.Location = new System.Drawing.Point(790, 23);
+            this.lblSrmMerkezi.Location = new System.Drawing.Point(290, 52);
             this.lblSrmMerkezi.Name = "lblSrmMerkezi";
             this.lblSrmMerkezi.Size = new System.Drawing.Size(138, 14);
             this.lblSrmMerkezi.TabIndex = 12;
@@ -86,9 +86,9 @@ namespace SyncMerkez.Forms
             // 
             this.cmbSrmMerkezi.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmbSrmMerkezi.FormattingEnabled = true;
-            this.cmbSrmMerkezi.Location = new System.Drawing.Point(935, 19);
+            this.cmbSrmMerkezi.Location = new System.Drawing.Point(435, 48);
             this.cmbSrmMerkezi.Name = "cmbSrmMerkezi";
-            this.cmbSrmMerkezi.Size = new System.Drawing.Size(220, 22);
+            this.cmbSrmMerkezi.Size = new System.Drawing.Size(200, 22);
             this.cmbSrmMerkezi.TabIndex = 13;
             // 
             // lblGrupTuru
@@ -114,7 +114,7 @@ namespace SyncMerkez.Forms
             // 
             this.chbSadecePosSatislari.AutoSize = true;
             this.chbSadecePosSatislari.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
-            this.chbSadecePosSatislari.Location = new System.Drawing.Point(740, 51);
+            this.chbSadecePosSatislari.Location = new System.Drawing.Point(445, 86);
             this.chbSadecePosSatislari.Name = "chbSadecePosSatislari";
             this.chbSadecePosSatislari.Size = new System.Drawing.Size(150, 18);
             this.chbSadecePosSatislari.TabIndex = 16;
@@ -140,7 +140,7 @@ namespace SyncMerkez.Forms
             // 
             this.lblMaliyetYontemi.AutoSize = true;
             this.lblMaliyetYontemi.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
-            this.lblMaliyetYontemi.Location = new System.Drawing.Point(290, 52);
+            this.lblMaliyetYontemi.Location = new System.Drawing.Point(15, 87);
             this.lblMaliyetYontemi.Name = "lblMaliyetYontemi";
             this.lblMaliyetYontemi.Size = new System.Drawing.Size(95, 14);
             this.lblMaliyetYontemi.TabIndex = 10;
@@ -153,7 +153,7 @@ namespace SyncMerkez.Forms
             this.cmbMaliyetYontemi.Items.AddRange(new object[] {
             "FIFO (İlk Giren İlk Çıkar)",
             "LIFO (Son Giren İlk Çıkar)"});
-            this.cmbMaliyetYontemi.Location = new System.Drawing.Point(410, 48);
+            this.cmbMaliyetYontemi.Location = new System.Drawing.Point(135, 83);
             this.cmbMaliyetYontemi.Name = "cmbMaliyetYontemi";
             this.cmbMaliyetYontemi.Size = new System.Drawing.Size(200, 22);
             this.cmbMaliyetYontemi.TabIndex = 11;
@@ -181,7 +181,7 @@ namespace SyncMerkez.Forms
             // 
             this.chbVergiDahil.AutoSize = true;
             this.chbVergiDahil.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
-            this.chbVergiDahil.Location = new System.Drawing.Point(630, 51);
+            this.chbVergiDahil.Location = new System.Drawing.Point(350, 86);
             this.chbVergiDahil.Name = "chbVergiDahil";
             this.chbVergiDahil.Size = new System.Drawing.Size(99, 18);
             this.chbVergiDahil.TabIndex = 7;

@@ -66,7 +66,7 @@ namespace SyncMerkez.Forms
                                         #DEPO_DIS_SORGU#
                                         cari_kod,
 										        cari_unvan1 + ' ( ' + cari_kod + ' ) ' Cari ,
-                                        ISNULL((SELECT SUM(sth_miktar) FROM STOK_HAREKETLERI WHERE  #TARIH_KRITERI# AND sth_stok_kod = sto_kod AND sth_tip = 0 AND sth_evraktip IN (3,13) AND sth_cins <> 4 AND sth_giris_depo_no=dep_no),0) ToplamGirisMiktari,
+                                        ISNULL((SELECT SUM(sth_miktar) FROM STOK_HAREKETLERI WHERE  #TARIH_KRITERI# AND sth_stok_kod = sto_kod AND sth_tip = 0 AND sth_evraktip IN (3,13) AND sth_normal_iade=0 AND sth_cins <> 4 AND sth_giris_depo_no=dep_no),0) ToplamGirisMiktari,
                                         ISNULL((SELECT SUM(sth_miktar) FROM STOK_HAREKETLERI WHERE  #TARIH_KRITERI# AND sth_stok_kod = sto_kod AND sth_tip = 0 AND sth_evraktip IN (3,13) AND sth_cins <> 4 AND sth_cari_kodu=cari_kod AND sth_giris_depo_no=dep_no),0) CariGirisMiktari,
                                         #FIREORSAYIM# Fire,
                                         #FIREORSAYIMMALIYET# FireFarkiMaliyeti

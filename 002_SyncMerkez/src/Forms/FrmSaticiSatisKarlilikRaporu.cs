@@ -118,6 +118,7 @@ ORDER BY SUM(T.satis)-SUM(T.iade) DESC";
             dt.Columns.Add("NetSatisToplami", typeof(decimal));
             dt.Columns.Add("Karlilik", typeof(decimal));
             dt.Columns.Add("KarlilikYuzdesi", typeof(decimal));
+            dt.Columns["NetSatisToplami"].SetOrdinal(dt.Columns["MaliyetToplami"].Ordinal);
 
             foreach (DataRow row in dt.Rows)
             {
@@ -142,7 +143,6 @@ ORDER BY SUM(T.satis)-SUM(T.iade) DESC";
             for (int i = 0; i < kolonlar.Length; i++)
             {
                 dgvRapor.Columns[kolonlar[i]].HeaderText = basliklar[i];
-                dgvRapor.Columns[kolonlar[i]].DisplayIndex = i + 2;
                 dgvRapor.Columns[kolonlar[i]].DefaultCellStyle.Format = "N2";
                 dgvRapor.Columns[kolonlar[i]].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
             }

@@ -435,7 +435,7 @@ namespace DevExpress.XtraBars.Ribbon
         static Control CreateGroupBox(RibbonPageGroup group)
         {
             var box = new GroupBox { Text = group.Text, AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink, Tag = group };
-            var buttons = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink, WrapContents = false };
+            var buttons = new FlowLayoutPanel { Location = new Point(4, 16), AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink, WrapContents = false };
             foreach (BarItemLink link in group.ItemLinks)
             {
                 BarItem item = link.Item;
@@ -452,8 +452,7 @@ namespace DevExpress.XtraBars.Ribbon
                         Text = item.Caption,
                         Image = item.ImageOptions.LargeImage ?? item.ImageOptions.Image,
                         TextImageRelation = TextImageRelation.ImageAboveText,
-                        AutoSize = true,
-                        MaximumSize = new Size(130, 0),
+                        Size = new Size(120, 70),
                         Tag = item
                     };
                     if (item is BarSubItem)
