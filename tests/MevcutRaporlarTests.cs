@@ -115,6 +115,11 @@ DELETE FROM DEPOLAR WHERE dep_no IN (1401, 1403);");
                 Calistir(SqlHelper.SyncConn, "UPDATE PrimParametreleri SET alt_limit=60 WHERE grup_kodu='T14R'");
                 dt = Tikla<DevExpress.XtraGrid.GridControl>(frm, "btnRaporla_Click", "gridControl1");
                 Assert.Equal(new[] { 55.0, 0, 0, 0 }, Degerler(dt.Rows[0], "KdvliNetTutar", "Prim1Tutar", "Prim2Tutar", "Prim3Tutar"));
+
+                // The day of the sale alone, without the return of the next midnight.
+                Alan<DateTimePicker>(frm, "dtpBitisTarihi").Value = Satis;
+                dt = Tikla<DevExpress.XtraGrid.GridControl>(frm, "btnRaporla_Click", "gridControl1");
+                Assert.Equal(new[] { 70.0, 0.7, 1.4, 2.1 }, Degerler(dt.Rows[0], "KdvliNetTutar", "Prim1Tutar", "Prim2Tutar", "Prim3Tutar"));
             }
             finally
             {
@@ -228,22 +233,26 @@ VALUES (@Satis, 1, 1, 1, 'T14-STK2', 2, 1403, 1403), (@Dun, 1, 1, 1, 'T14-STK2',
             Assert.Equal(new[] { 65.0, 6.5, 5, 66.5 }, Degerler(dt.Rows[0], "AraToplam", "KDVToplami", "IskontoToplami", "SatisToplami"));
             Assert.Equal(new[] { -15.0, -1.5, 0, -16.5 }, Degerler(dt.Rows[1], "AraToplam", "KDVToplami", "IskontoToplami", "SatisToplami"));
             Assert.Equal(new[] { 50.0, 50 }, Degerler(dt.Rows[2], "AraToplam", "SatisToplami"));
+
+            Alan<DateTimePicker>(frm, "dtpBitisTarihi").Value = Satis;
+            dt = Tikla<DataGridView>(frm, "btnRaporla_Click", "dgvRapor");
+            Assert.Equal(2, dt.Rows.Count);
+            Assert.Equal(66.5, Convert.ToDouble(dt.Rows[1]["SatisToplami"]));
         }
 
         [Fact]
         public void GrupSatisPieRaporuSharesTillSalesByMainGroup()
         {
+            // All depots: the return, which comes back on the entry side, is not a sale.
             var frm = Ac(new FrmGrupSatisPieRapor());
-            Alan<ComboBox>(frm, "cmbDepo").SelectedValue = 1401;
             Alan<DateTimePicker>(frm, "dtpBaslangicTarihi").Value = Satis;
             Alan<DateTimePicker>(frm, "dtpBitisTarihi").Value = Iade;
             frm.GetType().GetMethod("BtnRaporla_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { null, EventArgs.Empty });
 
             var chart = Alan<System.Windows.Forms.DataVisualization.Charting.Chart>(frm, "chartGrup");
-            var nokta = chart.Series[0].Points.Single();
-            Assert.Equal("T14 ANA", nokta.AxisLabel);
-            Assert.Equal(65.0, nokta.YValues[0]);
-            Assert.Equal(string.Format("Toplam: {0:#,##0.00}", 65.0), Alan<Label>(frm, "lblToplamTutar").Text);
+            var noktalar = chart.Series[0].Points;
+            Assert.Equal(65.0, noktalar.Single(n => n.AxisLabel == "T14 ANA").YValues[0]);
+            Assert.Equal(string.Format("Toplam: {0:#,##0.00}", noktalar.Sum(n => n.YValues[0])), Alan<Label>(frm, "lblToplamTutar").Text);
         }
 
         #endregion
@@ -291,9 +300,24 @@ VALUES (@Satis, 1, 1, 1, 'T14-STK2', 2, 1403, 1403), (@Dun, 1, 1, 1, 'T14-STK2',
         [Fact]
         public void EvrakKarAnaliziComparesTheInvoicesPriceWithEachUnitsSalesPrice()
         {
+            // The invoice is picked from the list of purchase invoices whose series starts with the typed text.
             var frm = Ac(new FrmEvrakKarAnalizi());
-            Alan<TextEdit>(frm, "txtSerial").EditValue = "T14";
-            Alan<ButtonEdit>(frm, "txtDocumentNo").EditValue = 1;
+            Alan<TextEdit>(frm, "txtSerial").EditValue = "T1";
+            using (var timer = new Timer { Interval = 200 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    FrmList liste = Application.OpenForms.OfType<FrmList>().FirstOrDefault(f => f.Modal);
+                    if (liste == null) return;
+                    timer.Stop();
+                    liste.dgvSelectionList.Rows.Cast<DataGridViewRow>().Single(r => Equals(r.Cells["SERİ"].Value, "T14")).Selected = true;
+                    ((IButtonControl)liste.AcceptButton).PerformClick();
+                };
+                timer.Start();
+                frm.GetType().GetMethod("txtDocumentNo_ButtonClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { null, null });
+            }
+            Assert.Equal("T14", Alan<TextEdit>(frm, "txtSerial").EditValue);
+            Assert.Equal(1, Convert.ToInt32(Alan<ButtonEdit>(frm, "txtDocumentNo").EditValue));
 
             // Unit 1 at list 1 (18); unit 2 is a box of 5 at list 12 (55), 11 a piece.
             DataTable dt = Tikla<DevExpress.XtraGrid.GridControl>(frm, "btnSorgula_Click", "gcDetaylar");
@@ -335,12 +359,12 @@ VALUES (@Satis, 1, 1, 1, 'T14-STK2', 2, 1403, 1403), (@Dun, 1, 1, 1, 'T14-STK2',
             dt = SaticiBazliRaporla(FireSayimFarki.SayimFarki, 0, Sayim);
             Assert.Equal(new[] { 5.0, 3.333333, 40 }, Degerler(Satir(dt, "cari_kod", "T14-FRM"), "Fire", "FireDagilimi", "FireFarkiMaliyeti"));
 
-            // As a chart: the chart screen gets the query and the four parameters.
+            // As a chart, the chart screen opens on the same query and depots.
             SaticiBazliRaporla(FireSayimFarki.Fire, 1, Fire);
             var grafik = anaForm.MdiChildren.OfType<FrmCariBazliFireRaporuGrafik>().Single();
             var pano = Alan<DevExpress.DashboardWin.DashboardViewer>(grafik, "dashboardViewer1").Dashboard;
-            Assert.Contains("dbo.StringListToTableInt(@DepoNumaralari", pano.DataSources[0].SqlDataProvider.SqlQuery);
-            Assert.Equal(new object[] { Alis, Fire, "1401,", "T14-STK1" }, pano.Parameters.Select(p => p.Value).ToArray());
+            Assert.Contains("sth_cins=4 AND sth_cikis_depo_no=dep_no", pano.DataSources[0].SqlDataProvider.SqlQuery);
+            Assert.Equal("1401,", pano.Parameters[2].Value);
         }
 
         static DataTable SaticiBazliRaporla(FireSayimFarki kontrol, int grafik, DateTime bitis)

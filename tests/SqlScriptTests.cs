@@ -1,13 +1,17 @@
 using System;
 using System.Data;
+using System.IO;
+using System.Reflection;
+using System.Runtime.Serialization;
+using System.Windows.Forms;
 using SyncMerkez.Classes;
-using SyncMerkez.Properties;
+using SyncMerkez.Forms;
 using Xunit;
 
 namespace Tests
 {
     /// <summary>
-    /// The program's SQL scripts (Resources/*.sql) install through the calls FrmAnaForm.CreateMikroObjects makes, and the
+    /// The program's SQL scripts (Resources/*.sql) install through FrmAnaForm's own start-up methods, and the
     /// functions the reports call give the right values on stock "T5-STK" (depots 951/952, company 01) in 2031.
     /// </summary>
     [Collection("SyncMerkez")]
@@ -51,42 +55,24 @@ DELETE FROM STOKLAR WHERE sto_kod IN ('T5-STK', 'T5-SAS');
 DELETE FROM DEPOLAR WHERE dep_no IN (951, 952);");
         }
 
-        /// <summary>The calls of FrmAnaForm.CreateMikroObjects (left out of the build with FrmAnaForm), without its catch.</summary>
+        /// <summary>
+        /// FrmAnaForm's own GuncellemeleriYap and CreateMikroObjects, on a form whose constructor is not run. CreateMikroObjects
+        /// logs an error instead of throwing it, so its log lines are counted.
+        /// </summary>
         static void NesneleriKur()
         {
-            foreach (string betik in new[] { Resources.GunlukPosSatisToplamlari, Resources.GunlukPosVergiToplamlari })
-            {
-                SqlHelper.SyncConn.CreateParameters(1);
-                SqlHelper.SyncConn.AddParameters(0, "@AlterSPQuery", CommonHelper.CariStokKriter(betik));
-                SqlHelper.SyncConn.ExecuteNonQuery(CommandType.Text, "EXEC(@AlterSPQuery)");
-            }
-            string alis = Resources.DinamikAlisToplami.Replace("#KRITER_DBCNO#", "SH_ALIS.sth_DBCno,")
-                .Replace("#KRITER_RECNO#", "SH_ALIS.sth_fat_uid").Replace("#KAYIT_NO_VERI_TIPI#", "UNIQUEIDENTIFIER");
-            FonksiyonKur("DinamikAlisToplami", alis);
-            FonksiyonKur("DinamikSiparisEldekiMiktar", Resources.DinamikSiparisEldekiMiktar);
-            FonksiyonKur("SayimFarkiGetir", Resources.SayimFarkiGetir);
-            FonksiyonKur("DinamikSonSiparisMiktari", Resources.DinamikSonSiparisMiktari);
-            FonksiyonKur("StringListToTableInt", Resources.StringListToTableInt);
-            FonksiyonKur("StringListToTableString", Resources.StringListToTableString);
-            foreach (string betik in new[] { Resources.DinamikGrupPrimleri, Resources.DinamikDepoPrimleri, Resources.DinamikStokNotlari })
-                FonksiyonKur(null, betik);
-            string maliyet = CommonHelper.SorguSonGirisTipleriniDuzenle(SqlHelper.AyarGetir(14) == "1" ? Resources.DinamikSonGirisMaliyeti : Resources.DinamikSonGirisMaliyetiGenel);
-            if (Ayarlar.SatinAlmaSartiTarihAraligiAl)
-                maliyet = maliyet.Replace("(SAS.sas_bitis_tarih<=@Tarih OR SAS.sas_basla_tarih<=@Tarih)", "((SAS.sas_bitis_tarih='18991230' AND SAS.sas_basla_tarih<=@Tarih) OR (@Tarih BETWEEN SAS.sas_basla_tarih AND SAS.sas_bitis_tarih))")
-                    .Replace("ORDER BY (CASE WHEN SAS.sas_bitis_tarih>SAS.sas_basla_tarih THEN SAS.sas_bitis_tarih ELSE SAS.sas_basla_tarih END)", "ORDER BY SAS.sas_evrak_tarih");
-            FonksiyonKur("DinamikSonGirisMaliyeti", maliyet);
+            var form = FormatterServices.GetUninitializedObject(typeof(FrmAnaForm));
+            GC.SuppressFinalize(form);
+            int hatalar = Hatalar();
+            foreach (string ad in new[] { "GuncellemeleriYap", "CreateMikroObjects" })
+                typeof(FrmAnaForm).GetMethod(ad, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
+            Assert.Equal(hatalar, Hatalar());
         }
 
-        static void FonksiyonKur(string ad, string betik)
+        static int Hatalar()
         {
-            if (ad != null)
-            {
-                SqlHelper.UzakMikroConn.CreateParameters(0);
-                SqlHelper.UzakMikroConn.ExecuteNonQuery(CommandType.Text, $"IF OBJECT_ID('dbo.{ad}') IS NOT NULL DROP FUNCTION [dbo].[{ad}]");
-            }
-            SqlHelper.UzakMikroConn.CreateParameters(1);
-            SqlHelper.UzakMikroConn.AddParameters(0, "@AlterSPQuery", betik);
-            SqlHelper.UzakMikroConn.ExecuteNonQuery(CommandType.Text, "EXEC(@AlterSPQuery)");
+            string log = string.Format("{0}\\Log\\Log{1:yyyyMMdd}.txt", Application.StartupPath, SqlHelper.GetServerToday(false));
+            return File.Exists(log) ? File.ReadAllText(log).Split(new[] { "StoredProcedureleriAyarla()" }, StringSplitOptions.None).Length - 1 : 0;
         }
 
         [Fact]

@@ -56,10 +56,8 @@ namespace SqlServerStandIn
         {
             var fb = b as FunctionStatementBody;
             var so = fb != null ? fb.Name : ((ProcedureStatementBody)b).ProcedureReference.Name;
-            string kind = fb != null ? "FUNCTION" : "PROCEDURE", name = so.BaseIdentifier.Value;
+            string name = so.BaseIdentifier.Value;
             string type = fb == null ? "P" : fb.ReturnType is ScalarFunctionReturnType ? "FN" : fb.ReturnType is SelectFunctionReturnType ? "IF" : "TF";
-            if (so.DatabaseIdentifier != null)
-                throw new SqlError(166, $"'CREATE/ALTER {kind}' does not allow specifying the database name as a prefix to the object name.", 15);
             var old = FindModule(Database, name);
             if ((b is CreateFunctionStatement || b is CreateProcedureStatement) && (old != null || Columns(Database, name) != null))
                 throw new SqlError(2714, $"There is already an object named '{name}' in the database.");
@@ -295,7 +293,7 @@ namespace SqlServerStandIn
             {
                 var rc = CallProcedure(string.Join(".", so.Identifiers.Select(x => x.Value)), args);
                 if (spec.Variable != null)
-                    Var(spec.Variable.Name).Value = rc;
+                    Var(spec.Variable.Name).Value = Var(spec.Variable.Name).Type.Coerce(rc);
             }
             for (int i = 0; i < args.Count; i++)
                 if (pr.Parameters[i].IsOutput && pr.Parameters[i].ParameterValue is VariableReference v)

@@ -273,10 +273,11 @@ namespace SqlServerStandIn
                     var (type, value) = ReadValue(r);
                     ps.Add((name, (status & 1) != 0, new Variable { Name = name, Type = type, Value = SqlType.ToStorage(value) }));
                 }
+                object rc = 0L;
                 bool failed = Execute(() =>
                 {
                     if (!proc.Equals("sp_executesql", StringComparison.OrdinalIgnoreCase))
-                        session.CallProcedure(proc, ps.Select(p => p.Var).ToList());
+                        rc = session.CallProcedure(proc, ps.Select(p => p.Var).ToList());
                     else if (ps.Count > 0)
                         session.ExecuteBatch(SqlType.ToText(ps[0].Var.Value), ps.Skip(2).Select(p => p.Var));
                 });
@@ -294,7 +295,7 @@ namespace SqlServerStandIn
                             WriteValue(t, v, WireOf(t, new[] { v }));
                         }
                 w.Write((byte)0x79);
-                w.Write(0);
+                w.Write((int)SqlType.ToDouble(rc));
                 bool more = r.Pos < r.Length;
                 if (more) r.U8();
                 Done(0xFE, (ushort)((failed ? DoneError : 0) | (more ? DoneMore : 0)), 0, 0);

@@ -56,7 +56,7 @@ namespace SyncMerkez.Classes
             finally
             {
                 // Kaynakları serbest bırak
-                if (worksheet != null)
+                if (worksheet != null && Marshal.IsComObject(worksheet))
                     Marshal.ReleaseComObject(worksheet);
 
                 // Closing without saving changes is harmless after SaveAs; if SaveAs threw, it
@@ -64,7 +64,7 @@ namespace SyncMerkez.Classes
                 if (workbook != null)
                 {
                     workbook.Close(false, Missing.Value, Missing.Value);
-                    Marshal.ReleaseComObject(workbook);
+                    if (Marshal.IsComObject(workbook)) Marshal.ReleaseComObject(workbook);
                 }
 
                 // Quit runs after the workbook and sheet are released so no open references keep
@@ -72,7 +72,7 @@ namespace SyncMerkez.Classes
                 if (excelApp != null)
                 {
                     excelApp.Quit();
-                    Marshal.ReleaseComObject(excelApp);
+                    if (Marshal.IsComObject(excelApp)) Marshal.ReleaseComObject(excelApp);
                 }
 
                 // Kalan nesneleri temizle

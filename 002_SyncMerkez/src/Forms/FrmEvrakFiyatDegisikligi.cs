@@ -329,8 +329,8 @@ namespace SyncMerkez.Forms
         {
             if (e.Column.FieldName == "YeniFiyati")
             {
-                double YeniFiyati = Convert.ToDouble(gvDetaylar.GetRowCellValue(e.RowHandle, "YeniFiyati"));
-                double EskiFiyati = Convert.ToDouble(gvDetaylar.GetRowCellValue(e.RowHandle, "EskiFiyati"));
+                double YeniFiyati = gvDetaylar.GetRowCellValue(e.RowHandle, "YeniFiyati") as double? ?? 0;
+                double EskiFiyati = gvDetaylar.GetRowCellValue(e.RowHandle, "EskiFiyati") as double? ?? 0; // NULL: no price yet
 
                 // Red means the price was lowered and green means it was raised, compared with the
                 // loaded price.
