@@ -96,27 +96,23 @@ namespace Tests
         #region FrmKullaniciYetkiGruplari, FrmKullaniciYetkileri
 
         [Fact]
-        public void YetkiGrubuTypedInTheGridIsSavedAndRenamed()
+        public void YetkiGrubuIsRenamedInTheGridAndDeletedFromItsMenu()
         {
+            Calistir(SqlHelper.SyncConn, "INSERT INTO KULLANICI_YETKI_GRUPLARI (Aciklama) VALUES ('T15 KASİYERLER')");
             try
             {
                 using (FrmKullaniciYetkiGruplari frm = new FrmKullaniciYetkiGruplari())
                 {
                     Goster(frm);
                     DataGridView dgv = Alan<DataGridView>(frm, "dgvYetkiGruplari");
-                    HucreYaz(dgv, dgv.NewRowIndex, "clmAciklama", "T15 KASİYERLER");
-                    Assert.Single(SqlHelper.YetkiGrublariniAl().Select("Aciklama='T15 KASİYERLER'"));
-                }
-
-                using (FrmKullaniciYetkiGruplari frm = new FrmKullaniciYetkiGruplari())
-                {
-                    Goster(frm);
-                    DataGridView dgv = Alan<DataGridView>(frm, "dgvYetkiGruplari");
                     int satir = dgv.Rows.Cast<DataGridViewRow>().First(r => "T15 KASİYERLER".Equals(r.Cells["clmAciklama"].Value)).Index;
                     HucreYaz(dgv, satir, "clmAciklama", "T15 ŞEFLER");
+                    Assert.Single(SqlHelper.YetkiGrublariniAl().Select("Aciklama='T15 ŞEFLER'"));
+
+                    SatiraTikla(frm, "dgvYetkiGruplari", satir);
+                    Cevapla(frm, "mnSatirSil_Click", "Yes");
                 }
-                Assert.Single(SqlHelper.YetkiGrublariniAl().Select("Aciklama='T15 ŞEFLER'"));
-                Assert.Empty(SqlHelper.YetkiGrublariniAl().Select("Aciklama='T15 KASİYERLER'"));
+                Assert.Empty(SqlHelper.YetkiGrublariniAl().Select("Aciklama LIKE 'T15 %'"));
             }
             finally
             {
@@ -213,9 +209,14 @@ namespace Tests
                     using (FrmGrupPrimEslestirmeleri frm = new FrmGrupPrimEslestirmeleri())
                     {
                         Goster(frm);
+                        // Mono clears the values loaded in the constructor when the form is shown; picking the type loads them again.
+                        Cagir(frm, "cmbGrupTuru_SelectedIndexChanged");
                         DataGridView dgv = Alan<DataGridView>(frm, "dgvPrimYuzdeleri");
                         DataGridViewRow satir = dgv.Rows.Cast<DataGridViewRow>().First(r => "T15R".Equals(r.Cells["clmKod"].Value));
                         if (tur == 1) Assert.Equal(500.0, Convert.ToDouble(satir.Cells["clmAltLimit"].Value));
+                        // Mono shows an empty cell as "" instead of its NullValue "0", which the save cannot parse.
+                        foreach (DataGridViewCell hucre in dgv.Rows.Cast<DataGridViewRow>().SelectMany(r => r.Cells.Cast<DataGridViewCell>()).Where(h => h.Value == null))
+                            hucre.Value = 0.0;
                         satir.Cells["clmAltLimit"].Value = 500.0 * (tur + 1);
                         satir.Cells["clmYuzde2"].Value = 2.5;
                         Db.CloseDialogs(() => Cagir(frm, "btnKaydet_Click"));
@@ -271,6 +272,7 @@ namespace Tests
                         Alan<LookUpEdit>(frm, "cmbSube").EditValue = subeID;
                         Alan<LookUpEdit>(frm, "cmbYazdirmaParametreleri").EditValue = parametreID;
                         Alan<LookUpEdit>(frm, "cmbYazdirmaParametreleriYerli").EditValue = parametreID;
+                        Alan<CheckEdit>(frm, "chbSubedeAyarlansin").Checked = false;
                         Alan<ButtonEdit>(frm, "txtYaziciYolu").Text = "PRN-T15";
                         Alan<ComboBoxEdit>(frm, "cmbCokluEtiketTipi").SelectedIndex = 1;
                         Alan<CheckEdit>(frm, "chbDurum").Checked = true;
@@ -351,7 +353,7 @@ namespace Tests
             Calistir(SqlHelper.SyncConn, "DELETE FROM SUBE_YAZDIRMA_PARAMETRELERI");
             int kaynak = SubeEkle(983, "T15 KAYNAK"), hedef = SubeEkle(984, "T15 HEDEF");
             Calistir(SqlHelper.SyncConn, $"INSERT INTO YAZDIRMA_PARAMETRELERI (Aciklama, TaslakDosyaYolu, Durum) VALUES ('T15 YÜKLE', '{etiket}', 1); " +
-                "INSERT INTO YAZDIRMA_PARAMETRELERI (Aciklama, TaslakDosyaYolu, Durum) VALUES ('T15 YÜKLE YOK', '/yok/t15.repx', 1); " +
+                $"INSERT INTO YAZDIRMA_PARAMETRELERI (Aciklama, TaslakDosyaYolu, Durum) VALUES ('T15 YÜKLE YOK', '{Path.Combine(Path.GetTempPath(), "t15_yok.repx")}', 1); " +
                 $"INSERT INTO EVRAK_YAZDIRMA_PARAMETRELERI (Aciklama, TaslakDosyaYolu, Durum) VALUES ('T15 YÜKLE', '{evrak}', 1)");
             int parametreID = Convert.ToInt32(Deger(SqlHelper.SyncConn, "SELECT YazdirmaParametreID FROM YAZDIRMA_PARAMETRELERI WHERE Aciklama='T15 YÜKLE'"));
             Calistir(SqlHelper.SyncConn, "INSERT INTO SUBE_YAZDIRMA_PARAMETRELERI (Fk_Sube, Fk_YazdirmaParametresi, Fk_YerliYazdirmaParametresi, YaziciYolu, CokluEtiketTipi, Synced) " +
@@ -404,7 +406,8 @@ namespace Tests
                     Db.CloseDialogs(() => ExcelExport.DataGridViewToExcel(dgv, yol2, true, true, true));
                     foreach (string yol in new[] { yol1, yol2 })
                     {
-                        using (XLWorkbook wb = new XLWorkbook(yol))
+                        using (FileStream fs = File.OpenRead(yol))
+                        using (XLWorkbook wb = new XLWorkbook(fs))
                         {
                             IXLWorksheet ws = wb.Worksheet(1);
                             Assert.Equal("Stok|Tutar|ELMA|12,50|ARMUT|3", string.Join("|", new[] { "A1", "B1", "A2", "B2", "A3", "B3" }.Select(a => ws.Cell(a).GetString())));

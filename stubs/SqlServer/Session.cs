@@ -278,7 +278,15 @@ namespace SqlServerStandIn
             if (msg.StartsWith("no such column:"))
                 return new SqlError(207, $"Invalid column name '{Tail("no such column:").Split('.').Last()}'.");
             if (msg.StartsWith("UNIQUE constraint failed:"))
+            {
+                // A row that breaks a CREATE UNIQUE INDEX is error 2601; a key or UNIQUE constraint is 2627.
+                string tablo = Tail("UNIQUE constraint failed:").Split('.')[0];
+                var kolonlar = Tail("UNIQUE constraint failed:").Split(',').Select(c => c.Trim().Split('.').Last());
+                foreach (var ix in Exec($"PRAGMA {Translator.Q(Database)}.index_list({Translator.Lit(tablo)})").Rows)
+                    if ((string)ix[3] == "c" && Exec($"PRAGMA {Translator.Q(Database)}.index_info({Translator.Lit((string)ix[1])})").Rows.Select(r => (string)r[2]).SequenceEqual(kolonlar))
+                        return new SqlError(2601, $"Cannot insert duplicate key row in object 'dbo.{tablo}' with unique index '{((string)ix[1]).Split('.').Last()}'.", 14);
                 return new SqlError(2627, $"Violation of PRIMARY KEY or UNIQUE KEY constraint. Cannot insert duplicate key in object 'dbo.{Tail("UNIQUE constraint failed:").Split('.')[0]}'. ({Tail("UNIQUE constraint failed:")})", 14);
+            }
             if (msg.StartsWith("NOT NULL constraint failed:"))
             {
                 var p = Tail("NOT NULL constraint failed:").Split('.');

@@ -207,6 +207,7 @@ namespace SyncMerkez.Forms
 
         private void cmbSiparisGrubu_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (cmbSiparisGrubu.SelectedItem == null) return;
             SiparisStoklariniGetir();
         }
 
