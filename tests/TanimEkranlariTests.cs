@@ -110,7 +110,7 @@ namespace Tests
                     Assert.Single(SqlHelper.YetkiGrublariniAl().Select("Aciklama='T15 ŞEFLER'"));
 
                     SatiraTikla(frm, "dgvYetkiGruplari", satir);
-                    Cevapla(frm, "mnSatirSil_Click", "Yes");
+                    Cevapla(() => Cagir(frm, "mnSatirSil_Click"), "Yes");
                 }
                 Assert.Empty(SqlHelper.YetkiGrublariniAl().Select("Aciklama LIKE 'T15 %'"));
             }
@@ -139,6 +139,32 @@ namespace Tests
 
                 Assert.True(SqlHelper.YetkiGetirBoolean(grupID, (short)Enums.Yetkiler.KasaTanimlari));
                 Assert.False(SqlHelper.YetkiGetirBoolean(grupID, (short)Enums.Yetkiler.OdemeTipleri));
+            }
+            finally
+            {
+                SqlHelper.YetkiGrubuSil(grupID);
+            }
+        }
+
+        [Fact]
+        public void KullaniciYetkileriKeepsUnsavedTicksWhenTheGroupChangeIsRefused()
+        {
+            Calistir(SqlHelper.SyncConn, "INSERT INTO KULLANICI_YETKI_GRUPLARI (Aciklama) VALUES ('T15 VAZGEÇ')");
+            int grupID = Convert.ToInt32(Deger(SqlHelper.SyncConn, "SELECT YetkiGrupID FROM KULLANICI_YETKI_GRUPLARI WHERE Aciklama='T15 VAZGEÇ'"));
+            try
+            {
+                using (FrmKullaniciYetkileri frm = new FrmKullaniciYetkileri())
+                {
+                    Goster(frm);
+                    ComboBox cmb = Alan<ComboBox>(frm, "cmbKullaniciGrubu");
+                    Sec(cmb, grupID);
+                    DataGridView dgv = Alan<DataGridView>(frm, "dgvKullaniciYetkileri");
+                    dgv.Rows[0].Cells["clmYetkili"].Value = true;
+                    Cevapla(() => cmb.SelectedIndex = 0, "No");
+                    Assert.Equal(grupID, Convert.ToInt32(((ListItem)cmb.SelectedItem).Value));
+                    Assert.True(Convert.ToBoolean(dgv.Rows[0].Cells["clmYetkili"].Value));
+                }
+                Assert.False(SqlHelper.YetkiGetirBoolean(grupID, (short)Enums.Yetkiler.SubeTakipRaporlari));
             }
             finally
             {
@@ -283,6 +309,21 @@ namespace Tests
                                                                                  CAST(MAX(CAST(Synced AS int)) AS nvarchar(5))
                                                                           FROM SUBE_YAZDIRMA_PARAMETRELERI WHERE Fk_Sube={subeID}"));
 
+                using (FrmSubeYazdirmaParametreleri frm = new FrmSubeYazdirmaParametreleri())
+                {
+                    Goster(frm);
+                    Diyalogda<FrmSubeYazdirmaSecenekleri>(d =>
+                    {
+                        DevExpress.XtraGrid.Views.Grid.GridView gv = Alan<DevExpress.XtraGrid.Views.Grid.GridView>(d, "gvYazdirmaListesi");
+                        gv.FocusedRowHandle = Enumerable.Range(0, gv.RowCount).First(i => "T15 ETİKET ŞUBE".Equals(gv.GetRowCellValue(i, "SubeAdi")));
+                        Alan<SimpleButton>(d, "btnTamam").PerformClick();
+                    }, () => Cagir(frm, "txtId_ButtonClick"));
+                    Assert.Equal("PRN-T15", Alan<ButtonEdit>(frm, "txtYaziciYolu").Text);
+                    Alan<ButtonEdit>(frm, "txtYaziciYolu").Text = "PRN-T15-2";
+                    Db.CloseDialogs(() => Cagir(frm, "btnGuncelle_Click"));
+                }
+                Assert.Equal("PRN-T15-2", Deger(SqlHelper.SyncConn, $"SELECT YaziciYolu FROM SUBE_YAZDIRMA_PARAMETRELERI WHERE Fk_Sube={subeID}"));
+
                 Calistir(SqlHelper.SyncConn, $"UPDATE SUBE_YAZDIRMA_PARAMETRELERI SET Synced=1 WHERE Fk_Sube={subeID}");
                 using (FrmYazdirmaParametreleri frm = new FrmYazdirmaParametreleri())
                 {
@@ -350,7 +391,6 @@ namespace Tests
             string evrak = Path.Combine(Path.GetTempPath(), "t15_yukle_evrak.repx");
             File.WriteAllText(etiket, "T15 yeni etiket");
             File.WriteAllText(evrak, "T15 yeni evrak");
-            Calistir(SqlHelper.SyncConn, "DELETE FROM SUBE_YAZDIRMA_PARAMETRELERI");
             int kaynak = SubeEkle(983, "T15 KAYNAK"), hedef = SubeEkle(984, "T15 HEDEF");
             Calistir(SqlHelper.SyncConn, $"INSERT INTO YAZDIRMA_PARAMETRELERI (Aciklama, TaslakDosyaYolu, Durum) VALUES ('T15 YÜKLE', '{etiket}', 1); " +
                 $"INSERT INTO YAZDIRMA_PARAMETRELERI (Aciklama, TaslakDosyaYolu, Durum) VALUES ('T15 YÜKLE YOK', '{Path.Combine(Path.GetTempPath(), "t15_yok.repx")}', 1); " +
@@ -362,21 +402,21 @@ namespace Tests
             {
                 using (FrmAnaForm frm = new FrmAnaForm())
                 {
-                    Cevapla(frm, "btnYazdirmaSubelereUygula_ItemClick", "Yes", "No", "OK");
+                    Cevapla(() => Cagir(frm, "btnYazdirmaSubelereUygula_ItemClick"), "Yes", "No", "OK");
                     Assert.Equal($"{hedef}|PRN-KAYNAK|2", Deger(SqlHelper.SyncConn, $@"SELECT CAST(Fk_Sube AS nvarchar(10))+'|'+YaziciYolu+'|'+CAST(CokluEtiketTipi AS nvarchar(5))
-                                                                                     FROM SUBE_YAZDIRMA_PARAMETRELERI WHERE Fk_Sube<>{kaynak} AND Fk_Sube={hedef}"));
+                                                                                     FROM SUBE_YAZDIRMA_PARAMETRELERI WHERE Fk_Sube={hedef} AND Fk_YazdirmaParametresi={parametreID}"));
 
-                    Cevapla(frm, "btnTasarimlariYukle_ItemClick", "Yes", "OK", "OK");
+                    Cevapla(() => Cagir(frm, "btnTasarimlariYukle_ItemClick"), "Yes", "OK", "OK");
                     Assert.Equal("T15 yeni etiket", System.Text.Encoding.UTF8.GetString((byte[])Deger(SqlHelper.SyncConn, $"SELECT Taslak FROM YAZDIRMA_PARAMETRELERI WHERE YazdirmaParametreID={parametreID}")));
-                    Assert.Equal(0, Convert.ToInt32(Deger(SqlHelper.SyncConn, "SELECT COUNT(1) FROM SUBE_YAZDIRMA_PARAMETRELERI WHERE Synced=1")));
+                    Assert.Equal(0, Convert.ToInt32(Deger(SqlHelper.SyncConn, $"SELECT COUNT(1) FROM SUBE_YAZDIRMA_PARAMETRELERI WHERE Synced=1 AND Fk_YazdirmaParametresi={parametreID}")));
 
-                    Cevapla(frm, "btnEvrakTaslakDosyalariniYukle_ItemClick", "Yes", "OK");
+                    Cevapla(() => Cagir(frm, "btnEvrakTaslakDosyalariniYukle_ItemClick"), "Yes", "OK");
                     Assert.Equal("T15 yeni evrak", System.Text.Encoding.UTF8.GetString((byte[])Deger(SqlHelper.SyncConn, "SELECT Taslak FROM EVRAK_YAZDIRMA_PARAMETRELERI WHERE Aciklama='T15 YÜKLE'")));
                 }
             }
             finally
             {
-                Calistir(SqlHelper.SyncConn, $"DELETE FROM SUBE_YAZDIRMA_PARAMETRELERI WHERE Fk_YazdirmaParametresi={parametreID}; DELETE FROM SUBELER WHERE SubeID IN ({kaynak},{hedef}); " +
+                Calistir(SqlHelper.SyncConn, $"DELETE FROM SUBE_YAZDIRMA_PARAMETRELERI WHERE Fk_YazdirmaParametresi={parametreID} OR Fk_Sube IN ({kaynak},{hedef}); DELETE FROM SUBELER WHERE SubeID IN ({kaynak},{hedef}); " +
                     "DELETE FROM YAZDIRMA_PARAMETRELERI WHERE Aciklama LIKE 'T15 YÜKLE%'; DELETE FROM EVRAK_YAZDIRMA_PARAMETRELERI WHERE Aciklama='T15 YÜKLE'");
                 File.Delete(etiket);
                 File.Delete(evrak);
@@ -424,8 +464,8 @@ namespace Tests
 
         #endregion
 
-        /// <summary>Runs a main-window handler, answering each message box it shows with the next button text.</summary>
-        static void Cevapla(Form frm, string metot, params string[] cevaplar)
+        /// <summary>Runs ac, answering each message box it shows with the next button text.</summary>
+        static void Cevapla(Action ac, params string[] cevaplar)
         {
             int sira = 0;
             using (Timer timer = new Timer { Interval = 200 })
@@ -440,9 +480,26 @@ namespace Tests
                     }
                 };
                 timer.Start();
-                frm.GetType().GetMethod(metot, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, new object[] { null, null });
+                ac();
             }
             Assert.Equal(cevaplar.Length, sira);
+        }
+
+        /// <summary>Runs ac, which shows a modal dialog, and does islem on the first T that opens.</summary>
+        static void Diyalogda<T>(Action<T> islem, Action ac) where T : Form
+        {
+            using (Timer timer = new Timer { Interval = 200 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    T dlg = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Modal);
+                    if (dlg == null) return;
+                    timer.Stop();
+                    islem(dlg);
+                };
+                timer.Start();
+                ac();
+            }
         }
 
         static int SubeEkle(int subeNo, string subeAdi)
@@ -479,7 +536,8 @@ namespace Tests
 
         static void Cagir(Form frm, string metot, object sender = null, EventArgs e = null)
         {
-            frm.GetType().GetMethod(metot, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, new object[] { sender, e ?? EventArgs.Empty });
+            MethodInfo mi = frm.GetType().GetMethod(metot, BindingFlags.Instance | BindingFlags.NonPublic);
+            mi.Invoke(frm, new object[] { sender, e ?? (mi.GetParameters()[1].ParameterType == typeof(EventArgs) ? EventArgs.Empty : null) });
         }
 
         static T Alan<T>(object nesne, string ad)

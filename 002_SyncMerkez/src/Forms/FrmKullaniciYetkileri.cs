@@ -193,6 +193,9 @@ namespace SyncMerkez.Forms
 
         private void cmbKullaniciGrubu_SelectedIndexChanged(object sender, EventArgs e)
         {
+            // ChangeSelectedValue passes through index -1 before putting the previous group back; neither needs a reload.
+            if (cmbKullaniciGrubu.SelectedItem == null || e != null && dgvKullaniciYetkileri.DataSource != null &&
+                Convert.ToInt32((cmbKullaniciGrubu.SelectedItem as ListItem).Value) == this.seciliYetkiGrupID) return;
             if (!this.KayitYapildi())
             {
                 DialogResult dr = MessageBox.Show("Değişiklikleri kaydetmediniz. Kullanıcı değişimine devam ederseniz değişiklikler kaydedilmeyecek. Devam edilsin mi?",
