@@ -385,7 +385,7 @@ ORDER BY
                 // even when the date filter is left out of the SQL.
                 SqlHelper.UzakMikroConn.AddParameters(0, "@GrupTuru", (byte)cmbGrupTuru.SelectedIndex);
                 SqlHelper.UzakMikroConn.AddParameters(1, "@BaslangicTarihi", dtpBaslangicTarihi.Value.Date);
-                // The end date is pushed to the last millisecond of its day so that BETWEEN
+                // The end date is pushed to the last datetime tick of its day so that BETWEEN
                 // includes sales made during the whole end day, not only at midnight.
                 SqlHelper.UzakMikroConn.AddParameters(2, "@BitisTarihi", dtpBitisTarihi.Value.Date.AddDays(1).AddMilliseconds(-3));
 

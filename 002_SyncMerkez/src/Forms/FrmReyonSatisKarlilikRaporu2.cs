@@ -250,7 +250,7 @@ namespace SyncMerkez.Forms
                 // Tarih aralığını belirle (TAM GÜN KAPSAMINDA)
                 DateTime baslangicTarihi = dtpBaslangicTarihi.Value.Date; // Gün başı: 00:00:00
                 // This covers the whole chosen end day for the inclusive BETWEEN. Picking the same
-                // day in both pickers gives a range from 00:00:00 to 23:59:59.999 of that day.
+                // day in both pickers gives a range from 00:00:00 to 23:59:59.997 of that day.
                 DateTime bitisTarihi = dtpBitisTarihi.Value.Date.AddDays(1).AddMilliseconds(-3); // Gün sonu: 23:59:59.997
 
                 // Depo filtresi
