@@ -192,7 +192,7 @@ DELETE FROM DEPOLAR WHERE dep_no=981;");
         static T Ac<T>() where T : Form, new()
         {
             T frm = new T();
-            typeof(T).GetMethod(typeof(T).Name + "_Load", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { frm, EventArgs.Empty });
+            Tur(frm).GetMethod(Tur(frm).Name + "_Load", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { frm, EventArgs.Empty });
             return frm;
         }
 
@@ -200,13 +200,19 @@ DELETE FROM DEPOLAR WHERE dep_no=981;");
         {
             Alan<DateTimePicker>(frm, "dtpBaslangicTarihi").Value = baslangic;
             Alan<DateTimePicker>(frm, "dtpBitisTarihi").Value = bitis;
-            frm.GetType().GetMethod("btnRaporla_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { null, EventArgs.Empty });
+            Tur(frm).GetMethod("btnRaporla_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { null, EventArgs.Empty });
             return (DataTable)Alan<DataGridView>(frm, "dgvRapor").DataSource;
         }
 
         static T Alan<T>(object nesne, string ad)
         {
-            return (T)nesne.GetType().GetField(ad, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(nesne);
+            return (T)Tur(nesne).GetField(ad, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(nesne);
+        }
+
+        /// <summary>The class holding the form's designer and handlers: the form's own, or a thin subclass's base.</summary>
+        static Type Tur(object frm)
+        {
+            return frm.GetType().BaseType == typeof(Form) ? frm.GetType() : frm.GetType().BaseType;
         }
 
         static double[] Degerler(DataRow row, params string[] kolonlar)

@@ -17,15 +17,13 @@ namespace CrystalDecisions.CrystalReports.Engine
     {
         private TableLogOnInfo logOnInfo;
 
-        internal Table(string name)
+        internal Table()
         {
-            Name = name;
-            logOnInfo = new TableLogOnInfo { TableName = name };
+            logOnInfo = new TableLogOnInfo();
             // An OLE DB connection carries its provider among the log-on properties.
             logOnInfo.ConnectionInfo.LogonProperties.Add(new NameValuePair2("Provider", null));
         }
 
-        public string Name { get; private set; }
         public TableLogOnInfo LogOnInfo { get { return logOnInfo; } }
 
         public void ApplyLogOnInfo(TableLogOnInfo logonInfo)
@@ -38,9 +36,6 @@ namespace CrystalDecisions.CrystalReports.Engine
     {
         internal readonly List<Table> List = new List<Table>();
 
-        public int Count { get { return List.Count; } }
-        public Table this[int index] { get { return List[index]; } }
-
         public IEnumerator GetEnumerator()
         {
             return List.GetEnumerator();
@@ -49,10 +44,10 @@ namespace CrystalDecisions.CrystalReports.Engine
 
     public class Database
     {
-        internal Database(string tableName)
+        internal Database()
         {
             Tables = new Tables();
-            Tables.List.Add(new Table(tableName));
+            Tables.List.Add(new Table());
         }
 
         public Tables Tables { get; private set; }
@@ -60,7 +55,6 @@ namespace CrystalDecisions.CrystalReports.Engine
 
     public class Section
     {
-        public string Name { get; set; }
     }
 
     /// <summary>Empty: the stand-in reads no report layout.</summary>
@@ -81,32 +75,14 @@ namespace CrystalDecisions.CrystalReports.Engine
         public Sections Sections { get; } = new Sections();
     }
 
-    /// <summary>The report's parameter fields by position.</summary>
-    public class ParameterFieldDefinitions : IEnumerable
-    {
-        private readonly ParameterFields fields;
-
-        internal ParameterFieldDefinitions(ParameterFields fields)
-        {
-            this.fields = fields;
-        }
-
-        public IParameterField this[int index] { get { return fields[index]; } }
-
-        public IEnumerator GetEnumerator()
-        {
-            return fields.GetEnumerator();
-        }
-    }
-
     public class DataDefinition
     {
         internal DataDefinition(ParameterFields fields)
         {
-            ParameterFields = new ParameterFieldDefinitions(fields);
+            ParameterFields = fields;
         }
 
-        public ParameterFieldDefinitions ParameterFields { get; private set; }
+        public ParameterFields ParameterFields { get; private set; }
     }
 
     public class ReportDocument : Component
@@ -117,7 +93,7 @@ namespace CrystalDecisions.CrystalReports.Engine
         public PrintOptions PrintOptions { get; } = new PrintOptions();
         public ParameterFields ParameterFields { get; } = new ParameterFields();
         public ReportDefinition ReportDefinition { get; } = new ReportDefinition();
-        public Database Database { get { return database ?? (database = new Database(ReportName)); } }
+        public Database Database { get { return database ?? (database = new Database()); } }
         public DataDefinition DataDefinition { get { return dataDefinition ?? (dataDefinition = new DataDefinition(ParameterFields)); } }
 
         /// <summary>The name the viewer shows.</summary>

@@ -5,8 +5,8 @@ using CrystalDecisions.CrystalReports.Engine;
 
 namespace CrystalDecisions.Shared
 {
-    public enum PaperOrientation { DefaultPaperOrientation, Portrait, Landscape }
-    public enum PaperSize { DefaultPaperSize, PaperA3, PaperA4 }
+    public enum PaperOrientation { DefaultPaperOrientation, Portrait }
+    public enum PaperSize { DefaultPaperSize, PaperA3 }
 
     public class ExportOptions
     {
@@ -24,14 +24,12 @@ namespace CrystalDecisions.Shared
             Value = value;
         }
 
-        public object Name { get; set; }
+        public object Name { get; private set; }
         public object Value { get; set; }
     }
 
     public class NameValuePairs2 : CollectionBase
     {
-        public NameValuePair2 this[int index] { get { return (NameValuePair2)List[index]; } }
-
         public void Add(NameValuePair2 pair)
         {
             List.Add(pair);
@@ -49,7 +47,6 @@ namespace CrystalDecisions.Shared
 
     public class TableLogOnInfo
     {
-        public string TableName { get; set; }
         public ConnectionInfo ConnectionInfo { get; set; } = new ConnectionInfo();
     }
 
@@ -59,11 +56,7 @@ namespace CrystalDecisions.Shared
         ParameterValues CurrentValues { get; }
     }
 
-    public abstract class ParameterValue
-    {
-    }
-
-    public class ParameterDiscreteValue : ParameterValue
+    public class ParameterDiscreteValue
     {
         public object Value { get; set; }
 
@@ -75,9 +68,9 @@ namespace CrystalDecisions.Shared
 
     public class ParameterValues : CollectionBase
     {
-        public ParameterValue this[int index] { get { return (ParameterValue)List[index]; } }
+        public ParameterDiscreteValue this[int index] { get { return (ParameterDiscreteValue)List[index]; } }
 
-        public void Add(ParameterValue value)
+        public void Add(ParameterDiscreteValue value)
         {
             List.Add(value);
         }
@@ -107,11 +100,6 @@ namespace CrystalDecisions.Shared
                 List.Add(field);
                 return field;
             }
-        }
-
-        public void Add(ParameterField field)
-        {
-            List.Add(field);
         }
     }
 }

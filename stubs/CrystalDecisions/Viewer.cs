@@ -8,7 +8,7 @@ using CrystalDecisions.Shared;
 
 namespace CrystalDecisions.Windows.Forms
 {
-    public enum ToolPanelViewType { None, GroupTree, ParameterPanel }
+    public enum ToolPanelViewType { None, GroupTree }
 
     public class CrystalReportViewer : UserControl
     {

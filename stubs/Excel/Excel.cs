@@ -94,9 +94,9 @@ namespace Microsoft.Office.Interop.Excel
 
         public void Close(object SaveChanges = null, object Filename = null, object RouteWorkbook = null)
         {
-            if (SaveChanges is bool && (bool)SaveChanges && (Filename is string || fullName != null))
+            if (SaveChanges is bool && (bool)SaveChanges && fullName != null)
             {
-                SaveAs(Filename as string ?? fullName);
+                SaveAs(fullName);
             }
             Application.Workbooks.List.Remove(this);
             if (Application.ActiveWorkbook == this)
@@ -110,35 +110,14 @@ namespace Microsoft.Office.Interop.Excel
     {
         internal readonly List<Worksheet> List = new List<Worksheet>();
 
-        public object this[object Index]
-        {
-            get
-            {
-                if (Index is string)
-                {
-                    return List.First(s => string.Equals(s.Name, (string)Index, StringComparison.OrdinalIgnoreCase));
-                }
-                return List[Convert.ToInt32(Index) - 1];
-            }
-        }
-    }
-
-    public class CustomView
-    {
-        public string Name { get; internal set; }
-        public bool PrintSettings { get; internal set; }
-        public bool RowColSettings { get; internal set; }
+        public object this[object Index] { get { return List[Convert.ToInt32(Index) - 1]; } }
     }
 
     public class CustomViews
     {
-        private readonly List<CustomView> list = new List<CustomView>();
-
-        public CustomView Add(string ViewName, object PrintSettings = null, object RowColSettings = null)
+        // A custom view only changes what Excel's window shows; nothing here has such a window.
+        public void Add(string ViewName, object PrintSettings = null, object RowColSettings = null)
         {
-            CustomView v = new CustomView { Name = ViewName, PrintSettings = !(PrintSettings is bool) || (bool)PrintSettings, RowColSettings = !(RowColSettings is bool) || (bool)RowColSettings };
-            list.Add(v);
-            return v;
         }
     }
 
@@ -156,18 +135,16 @@ namespace Microsoft.Office.Interop.Excel
     internal class CellData
     {
         public object Value;
-        public string NumberFormat;
         public bool Bold;
         public int? Color;
         public int Orientation;
-        public readonly Dictionary<XlBordersIndex, object> Edges = new Dictionary<XlBordersIndex, object>();
+        public readonly HashSet<XlBordersIndex> Edges = new HashSet<XlBordersIndex>();
     }
 
     public class Worksheet
     {
         internal const int MaxRow = 1048576, MaxColumn = 16384;
         internal readonly Dictionary<Tuple<int, int>, CellData> Data = new Dictionary<Tuple<int, int>, CellData>();
-        internal readonly Dictionary<int, double> Widths = new Dictionary<int, double>();
         internal readonly Dictionary<int, Tuple<int, int>> AutoFitRows = new Dictionary<int, Tuple<int, int>>();
 
         internal Worksheet(string name)
@@ -205,28 +182,23 @@ namespace Microsoft.Office.Interop.Excel
                 CellData c = kv.Value;
                 if (c.Value != null)
                     xc.Value = c.Value;
-                if (c.NumberFormat != null)
-                    xc.Style.NumberFormat.Format = c.NumberFormat;
                 if (c.Bold)
                     xc.Style.Font.Bold = true;
                 if (c.Color.HasValue)
                     xc.Style.Fill.BackgroundColor = XLColor.FromColor(ColorTranslator.FromOle(c.Color.Value));
                 if (c.Orientation != 0)
                     xc.Style.Alignment.TextRotation = c.Orientation;
-                foreach (KeyValuePair<XlBordersIndex, object> e in c.Edges)
+                foreach (XlBordersIndex e in c.Edges)
                 {
-                    XLBorderStyleValues style = Convert.ToInt32(e.Value) == (int)XlLineStyle.xlContinuous ? XLBorderStyleValues.Thin : XLBorderStyleValues.None;
-                    switch (e.Key)
+                    switch (e)
                     {
-                        case XlBordersIndex.xlEdgeLeft: xc.Style.Border.LeftBorder = style; break;
-                        case XlBordersIndex.xlEdgeRight: xc.Style.Border.RightBorder = style; break;
-                        case XlBordersIndex.xlEdgeTop: xc.Style.Border.TopBorder = style; break;
-                        case XlBordersIndex.xlEdgeBottom: xc.Style.Border.BottomBorder = style; break;
+                        case XlBordersIndex.xlEdgeLeft: xc.Style.Border.LeftBorder = XLBorderStyleValues.Thin; break;
+                        case XlBordersIndex.xlEdgeRight: xc.Style.Border.RightBorder = XLBorderStyleValues.Thin; break;
+                        case XlBordersIndex.xlEdgeTop: xc.Style.Border.TopBorder = XLBorderStyleValues.Thin; break;
+                        case XlBordersIndex.xlEdgeBottom: xc.Style.Border.BottomBorder = XLBorderStyleValues.Thin; break;
                     }
                 }
             }
-            foreach (KeyValuePair<int, double> w in Widths)
-                xs.Column(w.Key).Width = w.Value;
             foreach (KeyValuePair<int, Tuple<int, int>> a in AutoFitRows)
                 xs.Column(a.Key).AdjustToContents(a.Value.Item1, Math.Min(a.Value.Item2, Math.Max(LastRow, a.Value.Item1)));
             xs.PageSetup.PageOrientation = PageSetup.Orientation == XlPageOrientation.xlLandscape ? XLPageOrientation.Landscape : XLPageOrientation.Portrait;
@@ -258,7 +230,7 @@ namespace Microsoft.Office.Interop.Excel
         {
             get
             {
-                if (RowIndex is string || RowIndex is Range || ColumnIndex == null || ColumnIndex is string || ColumnIndex is Range)
+                if (RowIndex is string || RowIndex is Range)
                 {
                     Range a = Reference(RowIndex);
                     Range b = ColumnIndex == null ? a : Reference(ColumnIndex);
@@ -279,9 +251,8 @@ namespace Microsoft.Office.Interop.Excel
             Range r = o as Range;
             if (r != null)
                 return r;
-            string[] parts = ((string)o).Replace("$", "").Split(':');
-            Point a = Address(parts[0]), b = Address(parts[parts.Length - 1]);
-            return new Range(Sheet, a.Y, a.X, b.Y, b.X);
+            Point a = Address((string)o);
+            return new Range(Sheet, a.Y, a.X, a.Y, a.X);
         }
 
         private Point Address(string a1)
@@ -292,105 +263,28 @@ namespace Microsoft.Office.Interop.Excel
             return new Point(Column1 + column - 1, Row1 + int.Parse(a1.Substring(i)) - 1);
         }
 
-        private IEnumerable<CellData> Kept(bool create)
-        {
-            if (!create)
-            {
-                return Sheet.Data.Where(kv => kv.Key.Item1 >= Row1 && kv.Key.Item1 <= Row2 && kv.Key.Item2 >= Column1 && kv.Key.Item2 <= Column2).Select(kv => kv.Value);
-            }
-            List<CellData> list = new List<CellData>();
-            for (int r = Row1; r <= Row2; r++)
-                for (int c = Column1; c <= Column2; c++)
-                    list.Add(Sheet.Cell(r, c, true));
-            return list;
-        }
-
-        public Range Cells { get { return this; } }
         public Range Columns { get { return this; } }
-        public Range EntireColumn { get { return new Range(Sheet, 1, Column1, Worksheet.MaxRow, Column2); } }
 
-        public object Value
-        {
-            get
-            {
-                if (Row1 == Row2 && Column1 == Column2)
-                    return Sheet.Cell(Row1, Column1, false)?.Value;
-                object[,] values = new object[Row2 - Row1 + 1, Column2 - Column1 + 1];
-                for (int r = Row1; r <= Row2; r++)
-                    for (int c = Column1; c <= Column2; c++)
-                        values[r - Row1, c - Column1] = Sheet.Cell(r, c, false)?.Value;
-                return values;
-            }
-            set
-            {
-                foreach (CellData c in Kept(true))
-                    c.Value = value;
-            }
-        }
+        public object Value { set { Apply(c => c.Value = value); } }
 
-        public object Value2 { get { return Value; } set { Value = value; } }
-
-        public object NumberFormat
-        {
-            get { return Sheet.Cell(Row1, Column1, false)?.NumberFormat ?? "General"; }
-            set
-            {
-                foreach (CellData c in Kept(true))
-                    c.NumberFormat = Convert.ToString(value);
-            }
-        }
-
-        public object Orientation
-        {
-            get { return Sheet.Cell(Row1, Column1, false)?.Orientation ?? 0; }
-            set
-            {
-                foreach (CellData c in Kept(true))
-                    c.Orientation = Convert.ToInt32(value);
-            }
-        }
+        public object Orientation { set { Apply(c => c.Orientation = Convert.ToInt32(value)); } }
 
         public Font Font { get { return new Font(this); } }
         public Interior Interior { get { return new Interior(this); } }
         public Borders Borders { get { return new Borders(this); } }
 
-        public object ColumnWidth
-        {
-            get
-            {
-                double w;
-                return Sheet.Widths.TryGetValue(Column1, out w) ? w : 8.43;
-            }
-            set
-            {
-                for (int c = Column1; c <= Math.Min(Column2, Math.Max(Sheet.LastColumn, Column1)); c++)
-                {
-                    Sheet.Widths[c] = Convert.ToDouble(value);
-                    Sheet.AutoFitRows.Remove(c);
-                }
-            }
-        }
-
         public object AutoFit()
         {
             for (int c = Column1; c <= Math.Min(Column2, Sheet.LastColumn); c++)
-            {
                 Sheet.AutoFitRows[c] = Tuple.Create(Row1, Row2);
-                Sheet.Widths.Remove(c);
-            }
             return true;
         }
 
         internal void Apply(Action<CellData> action)
         {
-            foreach (CellData c in Kept(true))
-                action(c);
-        }
-
-        internal T First<T>(Func<CellData, T> read, T none)
-        {
-            CellData c = Sheet.Cell(Row1, Column1, false);
-            return c == null ? none : read(c);
+            for (int r = Row1; r <= Row2; r++)
+                for (int c = Column1; c <= Column2; c++)
+                    action(Sheet.Cell(r, c, true));
         }
     }
 
@@ -403,11 +297,7 @@ namespace Microsoft.Office.Interop.Excel
             this.range = range;
         }
 
-        public object Bold
-        {
-            get { return range.First(c => c.Bold, false); }
-            set { range.Apply(c => c.Bold = Convert.ToBoolean(value)); }
-        }
+        public object Bold { set { range.Apply(c => c.Bold = Convert.ToBoolean(value)); } }
     }
 
     public class Interior
@@ -420,11 +310,7 @@ namespace Microsoft.Office.Interop.Excel
         }
 
         /// <summary>An OLE colour (0x00BBGGRR), as ColorTranslator.ToOle gives.</summary>
-        public object Color
-        {
-            get { return range.First(c => c.Color ?? 0xFFFFFF, 0xFFFFFF); }
-            set { range.Apply(c => c.Color = Convert.ToInt32(value)); }
-        }
+        public object Color { set { range.Apply(c => c.Color = Convert.ToInt32(value)); } }
     }
 
     public class Borders
@@ -450,22 +336,16 @@ namespace Microsoft.Office.Interop.Excel
             this.edge = edge;
         }
 
-        /// <summary>Set on the cells along this edge of the range.</summary>
+        /// <summary>xlContinuous (the only style) draws a thin line on the cells along this edge of the range.</summary>
         public object LineStyle
         {
-            get
-            {
-                object style;
-                CellData c = range.Sheet.Cell(range.Row1, range.Column1, false);
-                return c != null && c.Edges.TryGetValue(edge, out style) ? style : null;
-            }
             set
             {
                 int r1 = edge == XlBordersIndex.xlEdgeBottom ? range.Row2 : range.Row1;
                 int r2 = edge == XlBordersIndex.xlEdgeTop ? range.Row1 : range.Row2;
                 int c1 = edge == XlBordersIndex.xlEdgeRight ? range.Column2 : range.Column1;
                 int c2 = edge == XlBordersIndex.xlEdgeLeft ? range.Column1 : range.Column2;
-                new Range(range.Sheet, r1, c1, r2, c2).Apply(c => c.Edges[edge] = value);
+                new Range(range.Sheet, r1, c1, r2, c2).Apply(c => c.Edges.Add(edge));
             }
         }
     }
@@ -521,8 +401,7 @@ namespace Microsoft.Office.Interop.Excel
                 float[] widths = new float[lastColumn + 1];
                 for (int c = 1; c <= lastColumn; c++)
                 {
-                    double w;
-                    widths[c] = ws.Widths.TryGetValue(c, out w) ? (float)(w * 7.5) : 63f;
+                    widths[c] = 63f;
                     if (ws.AutoFitRows.ContainsKey(c))
                         widths[c] = ws.Data.Where(kv => kv.Key.Item2 == c).Select(kv => g.MeasureString(Convert.ToString(kv.Value.Value), kv.Value.Bold ? bold : normal).Width + 6).DefaultIfEmpty(63f).Max();
                 }
@@ -540,7 +419,7 @@ namespace Microsoft.Office.Interop.Excel
                             using (SolidBrush b = new SolidBrush(ColorTranslator.FromOle(d.Color.Value)))
                                 g.FillRectangle(b, r);
                         g.DrawString(Convert.ToString(d.Value), d.Bold ? bold : normal, Brushes.Black, new RectangleF(x + 2, y + 2, widths[c] - 4, h - 2));
-                        foreach (XlBordersIndex edge in d.Edges.Keys)
+                        foreach (XlBordersIndex edge in d.Edges)
                         {
                             switch (edge)
                             {

@@ -29,7 +29,6 @@ namespace SyncMerkez.Classes
 
         public IDbConnection Connection => connection;
         public IDbTransaction Transaction => transaction;
-        public IDbDataParameter[] Parameters => parameters;
 
         public void Open()
         {

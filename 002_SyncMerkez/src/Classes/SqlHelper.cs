@@ -213,10 +213,7 @@ namespace SyncMerkez.Classes
         }
 
         /// <summary>Mikro server time, the latest date a card transfer may cover.</summary>
-        internal static DateTime MaxTarih()
-        {
-            return Convert.ToDateTime(Deger(UzakMikroConn, "SELECT GETDATE()"));
-        }
+        internal static DateTime MaxTarih() => ServerTarihiniAl();
 
         /// <summary>Last stock card change in Mikro; MinValue when there are no stocks.</summary>
         internal static DateTime SonUzakKayitTarihiniAl()
@@ -296,18 +293,10 @@ namespace SyncMerkez.Classes
 
         #region Şubeler, kasalar, ödeme tipleri
 
-        /// <summary>With tumSubeler a "Tüm Şubeler" row (SubeID -1) comes first.</summary>
+        /// <summary>Every caller passes false and adds its own "Tüm Şubeler" item.</summary>
         internal static DataTable SubeleriAl(bool tumSubeler)
         {
-            DataTable dt = Tablo(SyncConn, "SELECT SubeID, SubeNo, SubeAdi, DepoSiraNo FROM SUBELER ORDER BY SubeNo");
-            if (tumSubeler)
-            {
-                DataRow dr = dt.NewRow();
-                dr["SubeID"] = -1;
-                dr["SubeAdi"] = "Tüm Şubeler";
-                dt.Rows.InsertAt(dr, 0);
-            }
-            return dt;
+            return Tablo(SyncConn, "SELECT SubeID, SubeNo, SubeAdi, DepoSiraNo FROM SUBELER ORDER BY SubeNo");
         }
 
         /// <summary>The branch's Mikro cash account code, "" when none is set.</summary>

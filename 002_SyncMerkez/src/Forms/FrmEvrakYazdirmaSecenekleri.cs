@@ -14,9 +14,9 @@ namespace SyncMerkez.Forms
         public FrmEvrakYazdirmaSecenekleri(int evrakYazdirmaParametreId, string aramaMetni)
         {
             InitializeComponent();
-            Listele(evrakYazdirmaParametreId, aramaMetni);
+            Listele(aramaMetni);
         }
-        void Listele(int evrakYazdirmaParametreId, string aramaMetni)
+        void Listele(string aramaMetni)
         {
             try
             {

@@ -18,13 +18,10 @@ namespace SyncMerkez.Forms
         {
             InitializeComponent();
 
-            // The item order is the index contract for the switches in GruplariYukle and
-            // GrupSorgusunuOlustur.
+            // The item order is the index contract for the switch in GruplariYukle.
             cmbGrupTuru.Items.Clear();
-            cmbGrupTuru.Items.AddRange(new object[] {
-                "Reyon", "Sektör", "Kategori", "Ana Grup", "Alt Grup",
-                "Ambalaj", "Marka", "Model", "Üretici", "Ana Sağlayıcı"
-            });
+            foreach (string[] grupTuru in FrmDepodakiStokMiktarlariGrup.GrupTurleri)
+                cmbGrupTuru.Items.Add(grupTuru[0]);
             // Raises SelectedIndexChanged, which loads the group list.
             cmbGrupTuru.SelectedIndex = 0;
 
@@ -120,68 +117,11 @@ namespace SyncMerkez.Forms
 
         private string GrupSorgusunuOlustur()
         {
-            string grupAlani = "sto_reyon_kodu";
-            string grupTablo = "STOK_REYONLARI";
-            string grupKodAlan = "ryn_kod";
-            string grupIsminAlan = "ryn_ismi";
-
-            switch (cmbGrupTuru.SelectedIndex)
-            {
-                case 1: // Sektör
-                    grupAlani = "sto_sektor_kodu";
-                    grupTablo = "STOK_SEKTORLERI";
-                    grupKodAlan = "sktr_kod";
-                    grupIsminAlan = "sktr_ismi";
-                    break;
-                case 2: // Kategori
-                    grupAlani = "sto_kategori_kodu";
-                    grupTablo = "STOK_KATEGORILERI";
-                    grupKodAlan = "ktg_kod";
-                    grupIsminAlan = "ktg_isim";
-                    break;
-                case 3: // Ana Grup
-                    grupAlani = "sto_anagrup_kod";
-                    grupTablo = "STOK_ANA_GRUPLARI";
-                    grupKodAlan = "san_kod";
-                    grupIsminAlan = "san_isim";
-                    break;
-                case 4: // Alt Grup
-                    grupAlani = "sto_altgrup_kod";
-                    grupTablo = "STOK_ALT_GRUPLARI";
-                    grupKodAlan = "sta_kod";
-                    grupIsminAlan = "sta_isim";
-                    break;
-                case 5: // Ambalaj
-                    grupAlani = "sto_ambalaj_kodu";
-                    grupTablo = "STOK_AMBALAJLARI";
-                    grupKodAlan = "amb_kod";
-                    grupIsminAlan = "amb_ismi";
-                    break;
-                case 6: // Marka
-                    grupAlani = "sto_marka_kodu";
-                    grupTablo = "STOK_MARKALARI";
-                    grupKodAlan = "mrk_kod";
-                    grupIsminAlan = "mrk_ismi";
-                    break;
-                case 7: // Model
-                    grupAlani = "sto_model_kodu";
-                    grupTablo = "STOK_MODEL_TANIMLARI";
-                    grupKodAlan = "mdl_kodu";
-                    grupIsminAlan = "mdl_ismi";
-                    break;
-                case 8: // Üretici
-                    grupAlani = "sto_uretici_kodu";
-                    grupTablo = "STOK_URETICILERI";
-                    grupKodAlan = "urt_kod";
-                    grupIsminAlan = "urt_ismi";
-                    break;
-                case 9: // Ana Sağlayıcı
-                    grupAlani = "sto_sat_cari_kod";
-                    grupTablo = "CARI_HESAPLAR";
-                    grupKodAlan = "cari_kod";
-                    grupIsminAlan = "cari_unvan1";
-                    break;
-            }
+            string[] grup = FrmDepodakiStokMiktarlariGrup.GrupTurleri[cmbGrupTuru.SelectedIndex];
+            string grupAlani = grup[1];
+            string grupTablo = grup[2];
+            string grupKodAlan = grup[3];
+            string grupIsminAlan = grup[4];
 
             // Net line amount: sth_tutar minus the six discounts, plus sth_vergi when tax is included.
             string toplamIfadesi = chbVergiDahilRaporlama.Checked ?
@@ -258,12 +198,8 @@ OPTION (MAXRECURSION 0)";
 
         private string GetSelectedReyonKodu()
         {
-            if (cmbGrup.SelectedItem == null) return string.Empty;
-
             ListItem item = cmbGrup.SelectedItem as ListItem;
-            if (item.Value == null || string.IsNullOrEmpty(item.Value.ToString())) return string.Empty;
-
-            return item.Value.ToString();
+            return item == null || item.Value == null ? string.Empty : item.Value.ToString();
         }
 
         private int GetSelectedDepoNumarasi()

@@ -194,8 +194,7 @@ ORDER BY T.Tarih";
                     column.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
                 }
 
-                if (dgvRapor.Columns["Toplam"] != null)
-                    dgvRapor.Columns["Toplam"].DefaultCellStyle.Font = new Font(dgvRapor.Font, FontStyle.Bold);
+                dgvRapor.Columns["Toplam"].DefaultCellStyle.Font = new Font(dgvRapor.Font, FontStyle.Bold);
 
                 // Genel toplam satırını vurgula
                 if (dgvRapor.Rows.Count > 0)

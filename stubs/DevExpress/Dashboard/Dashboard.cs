@@ -21,31 +21,24 @@ namespace DevExpress.DashboardCommon
         public string SqlQuery { get; set; }
     }
 
-    public interface IDashboardDataSource
+    public class DashboardSqlDataSource
     {
-        string Name { get; }
-        DataConnectionParametersBase ConnectionParameters { get; }
-        SqlDataProvider SqlDataProvider { get; }
-    }
-
-    public class DashboardSqlDataSource : IDashboardDataSource
-    {
-        public DashboardSqlDataSource(string name, DataConnectionParametersBase connectionParameters)
+        public DashboardSqlDataSource(string name, MsSqlConnectionParameters connectionParameters)
         {
             Name = name;
             ConnectionParameters = connectionParameters;
         }
 
         public string Name { get; }
-        public DataConnectionParametersBase ConnectionParameters { get; }
+        public MsSqlConnectionParameters ConnectionParameters { get; }
         public SqlDataProvider SqlDataProvider { get; } = new SqlDataProvider();
     }
 
     public class DataSourceCollection : CollectionBase
     {
-        public IDashboardDataSource this[int index] => (IDashboardDataSource)List[index];
+        public DashboardSqlDataSource this[int index] => (DashboardSqlDataSource)List[index];
 
-        public void Add(IDashboardDataSource dataSource)
+        public void Add(DashboardSqlDataSource dataSource)
         {
             List.Add(dataSource);
         }
@@ -56,12 +49,10 @@ namespace DevExpress.DashboardCommon
         public DashboardParameter(string name, Type type, object value)
         {
             Name = name;
-            Type = type;
             Value = value;
         }
 
         public string Name { get; }
-        public Type Type { get; }
         public object Value { get; set; }
     }
 
@@ -72,40 +63,26 @@ namespace DevExpress.DashboardCommon
         public List<DashboardParameter> Parameters { get; } = new List<DashboardParameter>();
     }
 
-    public class DashboardParameterDescriptor
-    {
-        public DashboardParameterDescriptor(string name, Type type, object value)
-        {
-            Name = name;
-            Type = type;
-            Value = value;
-        }
-
-        public string Name { get; }
-        public Type Type { get; }
-        public object Value { get; set; }
-    }
-
     public class CustomParametersEventArgs : EventArgs
     {
-        public CustomParametersEventArgs(List<DashboardParameterDescriptor> parameters)
+        public CustomParametersEventArgs(List<DashboardParameter> parameters)
         {
             Parameters = parameters;
         }
 
-        public List<DashboardParameterDescriptor> Parameters { get; }
+        public List<DashboardParameter> Parameters { get; }
     }
 
     public delegate void CustomParametersEventHandler(object sender, CustomParametersEventArgs e);
 
     public class DashboardConfigureDataConnectionEventArgs : EventArgs
     {
-        public DashboardConfigureDataConnectionEventArgs(DataConnectionParametersBase connectionParameters)
+        public DashboardConfigureDataConnectionEventArgs(MsSqlConnectionParameters connectionParameters)
         {
             ConnectionParameters = connectionParameters;
         }
 
-        public DataConnectionParametersBase ConnectionParameters { get; }
+        public MsSqlConnectionParameters ConnectionParameters { get; }
     }
 
     public delegate void DashboardConfigureDataConnectionEventHandler(object sender, DashboardConfigureDataConnectionEventArgs e);
@@ -154,11 +131,9 @@ namespace DevExpress.DashboardWin
                 text.Text = "Pano tanımı bulunamadı: " + DashboardSource;
                 return;
             }
-            foreach (IDashboardDataSource ds in Dashboard.DataSources)
+            foreach (DashboardSqlDataSource ds in Dashboard.DataSources)
                 if (ds.ConnectionParameters != null) ConfigureDataConnection?.Invoke(this, new DashboardConfigureDataConnectionEventArgs(ds.ConnectionParameters));
-            var descriptors = Dashboard.Parameters.Select(p => new DashboardParameterDescriptor(p.Name, p.Type, p.Value)).ToList();
-            CustomParameters?.Invoke(this, new CustomParametersEventArgs(descriptors));
-            for (int i = 0; i < descriptors.Count; i++) Dashboard.Parameters[i].Value = descriptors[i].Value;
+            CustomParameters?.Invoke(this, new CustomParametersEventArgs(Dashboard.Parameters));
             text.Lines = Lines().ToArray();
         }
 
@@ -166,9 +141,9 @@ namespace DevExpress.DashboardWin
         {
             var lines = new List<string>();
             if (Dashboard == null) return lines;
-            foreach (IDashboardDataSource ds in Dashboard.DataSources)
+            foreach (DashboardSqlDataSource ds in Dashboard.DataSources)
             {
-                var ms = ds.ConnectionParameters as MsSqlConnectionParameters;
+                var ms = ds.ConnectionParameters;
                 lines.Add("Veri kaynağı: " + ds.Name + (ms != null ? " (" + ms.ServerName + " / " + ms.DatabaseName + ")" : ""));
                 lines.Add("Sorgu: " + ds.SqlDataProvider.SqlQuery);
             }

@@ -4,9 +4,9 @@ using System;
 
 namespace DevExpress.Data
 {
-    public enum ColumnSortOrder { None, Ascending, Descending }
+    public enum ColumnSortOrder { None, Ascending }
 
-    public enum SummaryItemType { Sum, Count, Custom, None }
+    public enum SummaryItemType { Sum, Count, Custom }
 
     public enum CustomSummaryProcess { Start, Calculate, Finalize }
 
@@ -40,7 +40,7 @@ namespace DevExpress.Data.Helpers
 
 namespace DevExpress.Export
 {
-    public enum ExportType { Default, DataAware, WYSIWYG }
+    public enum ExportType { Default, WYSIWYG }
 
     public static class ExportSettings
     {
@@ -52,11 +52,7 @@ namespace DevExpress.DataAccess.ConnectionParameters
 {
     public enum MsSqlAuthorizationType { Windows, SqlServer }
 
-    public abstract class DataConnectionParametersBase
-    {
-    }
-
-    public class MsSqlConnectionParameters : DataConnectionParametersBase
+    public class MsSqlConnectionParameters
     {
         public MsSqlAuthorizationType AuthorizationType { get; set; }
         public string ServerName { get; set; }

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 
 namespace DevExpress.Utils
 {
-    public enum DefaultBoolean { Default, True, False }
+    public enum DefaultBoolean { Default, True }
     public enum FormatType { None, Numeric, DateTime }
     public enum HorzAlignment { Default, Center, Far }
     public enum WordWrap { Default, Wrap }
@@ -13,7 +13,6 @@ namespace DevExpress.Utils
     public class AppearanceOptions
     {
         public bool UseBackColor { get; set; }
-        public bool UseForeColor { get; set; }
         public bool UseFont { get; set; }
         public bool UseTextOptions { get; set; }
     }
@@ -31,10 +30,6 @@ namespace DevExpress.Utils
         public Font Font { get; set; }
         public AppearanceOptions Options { get; } = new AppearanceOptions();
         public TextOptions TextOptions { get; } = new TextOptions();
-    }
-
-    public class AppearanceObjectEx : AppearanceObject
-    {
     }
 
     public class SerializableAppearanceObject : AppearanceObject
@@ -59,10 +54,7 @@ namespace DevExpress.Utils
     {
         public KeyShortcut(Keys key)
         {
-            Key = key;
         }
-
-        public Keys Key { get; }
     }
 
     public class OptionsLayoutBase
@@ -91,33 +83,11 @@ namespace DevExpress.Utils.Menu
 {
     public class DXMenuItem
     {
-        public DXMenuItem()
-        {
-        }
-
-        public DXMenuItem(string caption, System.EventHandler click)
-        {
-            Caption = caption;
-            if (click != null) Click += click;
-        }
-
-        public string Caption { get; set; }
-        public event System.EventHandler Click;
-
-        public void OnClick()
-        {
-            Click?.Invoke(this, System.EventArgs.Empty);
-        }
     }
 
     public class DXMenuItemCollection : CollectionBase
     {
         public DXMenuItem this[int index] => (DXMenuItem)List[index];
-
-        public int Add(DXMenuItem item)
-        {
-            return List.Add(item);
-        }
 
         public void Remove(DXMenuItem item)
         {
@@ -130,18 +100,8 @@ namespace DevExpress.Utils.Menu
         public DXMenuItemCollection Items { get; } = new DXMenuItemCollection();
     }
 
+    // The grid's own menu entries: the stand-in grid has none.
     public class DXPopupMenu : DXSubMenuItem
     {
-        // Shows the items as a WinForms context menu at the given point of the control.
-        public void ShowPopup(Control control, Point location)
-        {
-            var menu = new ContextMenuStrip();
-            foreach (DXMenuItem item in Items)
-            {
-                var it = item;
-                menu.Items.Add(item.Caption, null, (s, e) => it.OnClick());
-            }
-            menu.Show(control, location);
-        }
     }
 }

@@ -151,8 +151,6 @@ namespace DevExpress.XtraBars
             this.changed = changed;
         }
 
-        public BarItemLink this[int index] => (BarItemLink)List[index];
-
         public BarItemLink Add(BarItem item)
         {
             BarItemLink link = item is BarButtonItem ? new BarButtonItemLink(item) : new BarItemLink(item);
@@ -291,8 +289,6 @@ namespace DevExpress.XtraBars.Ribbon
             this.ribbon = ribbon;
         }
 
-        public RibbonPage this[int index] => (RibbonPage)List[index];
-
         public void AddRange(RibbonPage[] pages)
         {
             foreach (RibbonPage page in pages)
@@ -334,8 +330,6 @@ namespace DevExpress.XtraBars.Ribbon
             this.page = page;
         }
 
-        public RibbonPageGroup this[int index] => (RibbonPageGroup)List[index];
-
         public void AddRange(RibbonPageGroup[] groups)
         {
             foreach (RibbonPageGroup group in groups)
@@ -374,12 +368,6 @@ namespace DevExpress.XtraBars.Ribbon
         public RibbonStatusBar StatusBar { get; set; }
         public int MaxItemId { get; set; }
 
-        public RibbonPage SelectedPage
-        {
-            get { return selectedPage; }
-            set { selectedPage = value; UpdateLayout(); }
-        }
-
         // Rebuilds the shown pages/groups/buttons once the current batch of changes is done.
         internal void UpdateLayout()
         {
@@ -400,7 +388,7 @@ namespace DevExpress.XtraBars.Ribbon
             SuspendLayout();
             tabs.Items.Clear();
             var menu = ApplicationButtonDropDownControl as ApplicationMenu;
-            if (menu != null && ShowApplicationButton != DefaultBoolean.False)
+            if (menu != null)
             {
                 var appButton = new ToolStripDropDownButton("Dosya") { Name = "applicationButton" };
                 foreach (BarItemLink link in menu.ItemLinks)
@@ -416,7 +404,7 @@ namespace DevExpress.XtraBars.Ribbon
                 if (selectedPage == null) selectedPage = page;
                 RibbonPage p = page;
                 var tab = new ToolStripButton(page.Text) { Checked = page == selectedPage, Tag = page };
-                tab.Click += (s, e) => SelectedPage = p;
+                tab.Click += (s, e) => { selectedPage = p; UpdateLayout(); };
                 tabs.Items.Add(tab);
             }
 

@@ -611,18 +611,12 @@ namespace DevExpress.XtraEditors.DXErrorProvider
 {
     public enum ConditionOperator { None, IsNotBlank }
 
-    public abstract class ValidationRuleBase
+    public class ConditionValidationRule
     {
         public string ErrorText { get; set; } = "";
-
-        public abstract bool Validate(Control control, object value);
-    }
-
-    public class ConditionValidationRule : ValidationRuleBase
-    {
         public ConditionOperator ConditionOperator { get; set; }
 
-        public override bool Validate(Control control, object value)
+        internal bool Validate(object value)
         {
             return ConditionOperator != ConditionOperator.IsNotBlank || !BaseEdit.IsBlank(value);
         }
@@ -631,7 +625,7 @@ namespace DevExpress.XtraEditors.DXErrorProvider
     // Checks each editor's value against its rule and marks the invalid ones with an error icon.
     public class DXValidationProvider : Component, ISupportInitialize
     {
-        readonly System.Collections.Generic.Dictionary<Control, ValidationRuleBase> rules = new System.Collections.Generic.Dictionary<Control, ValidationRuleBase>();
+        readonly System.Collections.Generic.Dictionary<Control, ConditionValidationRule> rules = new System.Collections.Generic.Dictionary<Control, ConditionValidationRule>();
         readonly ErrorProvider errors = new ErrorProvider();
 
         public DXValidationProvider(IContainer container)
@@ -639,10 +633,9 @@ namespace DevExpress.XtraEditors.DXErrorProvider
             container?.Add(this);
         }
 
-        public void SetValidationRule(Control control, ValidationRuleBase rule)
+        public void SetValidationRule(Control control, ConditionValidationRule rule)
         {
-            if (rule == null) rules.Remove(control);
-            else rules[control] = rule;
+            rules[control] = rule;
         }
 
         public bool Validate()
@@ -651,7 +644,7 @@ namespace DevExpress.XtraEditors.DXErrorProvider
             foreach (var pair in rules)
             {
                 object value = pair.Key is BaseEdit edit ? edit.EditValue : pair.Key.Text;
-                bool ok = pair.Value.Validate(pair.Key, value);
+                bool ok = pair.Value.Validate(value);
                 errors.SetError(pair.Key, ok ? "" : pair.Value.ErrorText);
                 valid &= ok;
             }

@@ -211,19 +211,16 @@ namespace DevExpress.XtraEditors.Controls
     {
         public EditorButton(ButtonPredefines kind)
         {
-            Kind = kind;
         }
 
         public EditorButton(ButtonPredefines kind, string caption, int width, bool enabled, bool visible, bool isLeft,
             ImageLocation imageLocation, System.Drawing.Image image, KeyShortcut shortcut, AppearanceObject appearance,
             string toolTip, object tag, object superTip, bool enableImageTransparency)
         {
-            Kind = kind;
             Caption = caption;
             Visible = visible;
         }
 
-        public ButtonPredefines Kind { get; }
         public string Caption { get; } = "";
         public bool Visible { get; } = true;
     }
@@ -233,8 +230,6 @@ namespace DevExpress.XtraEditors.Controls
         public EditorButtonCollection(Action changed) : base(changed)
         {
         }
-
-        public EditorButton this[int index] => (EditorButton)List[index];
 
         public void AddRange(EditorButton[] buttons)
         {

@@ -20,8 +20,8 @@ namespace DevExpress.XtraGrid.Columns
         public string Name { get; set; }
         internal GridView View { get; set; }
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
-        public AppearanceObjectEx AppearanceCell { get; } = new AppearanceObjectEx();
-        public AppearanceObjectEx AppearanceHeader { get; } = new AppearanceObjectEx();
+        public AppearanceObject AppearanceCell { get; } = new AppearanceObject();
+        public AppearanceObject AppearanceHeader { get; } = new AppearanceObject();
         public OptionsColumn OptionsColumn { get; } = new OptionsColumn();
         public RepositoryItem ColumnEdit { get; set; }
         public GridColumnSummaryItemCollection Summary { get; } = new GridColumnSummaryItemCollection();
@@ -91,8 +91,6 @@ namespace DevExpress.XtraGrid.Columns
         {
             this.view = view;
         }
-
-        public GridColumn this[int index] => (GridColumn)List[index];
 
         // Looks a column up by its field name; null when the view has no such column.
         public GridColumn this[string fieldName]
@@ -171,7 +169,7 @@ namespace DevExpress.XtraGrid
             DisplayFormat = displayFormat;
         }
 
-        public SummaryItemType SummaryType { get; set; }
+        public SummaryItemType SummaryType { get; }
         public string FieldName { get; set; }
         public string DisplayFormat { get; set; }
 
@@ -199,7 +197,7 @@ namespace DevExpress.XtraGrid
             ShowInGroupColumnFooter = showInColumn;
         }
 
-        public GridColumn ShowInGroupColumnFooter { get; set; }
+        public GridColumn ShowInGroupColumnFooter { get; }
     }
 
     public class GridSummaryItemCollection : CollectionBase
@@ -207,8 +205,6 @@ namespace DevExpress.XtraGrid
         internal Action Changed;
 
         protected override void OnInsertComplete(int index, object value) => Changed?.Invoke();
-
-        public GridSummaryItem this[int index] => (GridSummaryItem)List[index];
 
         public void AddRange(GridSummaryItem[] items)
         {

@@ -36,10 +36,6 @@ namespace DevExpress.XtraGrid.Views.Base
         }
     }
 
-    public class ColumnView : BaseView
-    {
-    }
-
     public class RowEventArgs : EventArgs
     {
         public RowEventArgs(int rowHandle)
@@ -52,35 +48,6 @@ namespace DevExpress.XtraGrid.Views.Base
 
     public delegate void RowEventHandler(object sender, RowEventArgs e);
 
-    public class FocusedRowChangedEventArgs : EventArgs
-    {
-        public FocusedRowChangedEventArgs(int prevFocusedRowHandle, int focusedRowHandle)
-        {
-            PrevFocusedRowHandle = prevFocusedRowHandle;
-            FocusedRowHandle = focusedRowHandle;
-        }
-
-        public int PrevFocusedRowHandle { get; }
-        public int FocusedRowHandle { get; }
-    }
-
-    public delegate void FocusedRowChangedEventHandler(object sender, FocusedRowChangedEventArgs e);
-
-    public class CellValueChangedEventArgs : EventArgs
-    {
-        public CellValueChangedEventArgs(int rowHandle, GridColumn column, object value)
-        {
-            RowHandle = rowHandle;
-            Column = column;
-            Value = value;
-        }
-
-        public int RowHandle { get; }
-        public GridColumn Column { get; }
-        public object Value { get; }
-    }
-
-    public delegate void CellValueChangedEventHandler(object sender, CellValueChangedEventArgs e);
 }
 
 namespace DevExpress.XtraGrid.Views.Grid
@@ -162,21 +129,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
     public delegate void RowCellStyleEventHandler(object sender, RowCellStyleEventArgs e);
 
-    public class RowStyleEventArgs : EventArgs
-    {
-        public RowStyleEventArgs(int rowHandle, AppearanceObject appearance)
-        {
-            RowHandle = rowHandle;
-            Appearance = appearance;
-        }
-
-        public int RowHandle { get; }
-        public AppearanceObject Appearance { get; }
-    }
-
-    public delegate void RowStyleEventHandler(object sender, RowStyleEventArgs e);
-
-    public class GridView : ColumnView
+    public class GridView : BaseView
     {
         IList rows;
         bool autoColumns, attached, binding, collapsed, syncing;
@@ -200,11 +153,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         public int ColumnPanelRowHeight { get; set; } = -1;
         public int GroupCount { get; set; }
 
-        public event FocusedRowChangedEventHandler FocusedRowChanged;
-        public event CellValueChangedEventHandler CellValueChanged;
         public event EventHandler HiddenEditor;
         public event RowCellStyleEventHandler RowCellStyle;
-        public event RowStyleEventHandler RowStyle;
         public event PopupMenuShowingEventHandler PopupMenuShowing;
         public event CustomSummaryEventHandler CustomSummaryCalculate;
         public event RowEventHandler GroupRowExpanded;
@@ -224,7 +174,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 g.DataError += (s, e) => e.ThrowException = false;
                 g.CellBeginEdit += OnCellBeginEdit;
                 g.CellEndEdit += (s, e) => HiddenEditor?.Invoke(this, EventArgs.Empty);
-                g.CellValueChanged += OnGridCellValueChanged;
+                g.CellValueChanged += (s, e) => { if (!syncing) UpdateFooter(); };
                 g.CurrentCellChanged += OnCurrentCellChanged;
                 g.MouseUp += OnGridMouseUp;
                 g.DataBindingComplete += (s, e) => { ApplyRowVisibility(); SelectFocusedRow(); };
@@ -255,23 +205,13 @@ namespace DevExpress.XtraGrid.Views.Grid
             UpdateFooter();
         }
 
-        public void PopulateColumns()
+        void PopulateColumns()
         {
-            var props = ListBindingHelper.GetListItemProperties(rows ?? GridControl?.DataSource);
-            bool wasBinding = binding;
-            binding = true;
-            try
-            {
-                Columns.Clear();
-                for (int i = 0; i < props.Count; i++)
-                    Columns.Add(new GridColumn { Name = "col" + props[i].Name, FieldName = props[i].Name, VisibleIndex = i });
-            }
-            finally
-            {
-                binding = wasBinding;
-            }
+            var props = ListBindingHelper.GetListItemProperties(rows);
+            Columns.Clear();
+            for (int i = 0; i < props.Count; i++)
+                Columns.Add(new GridColumn { Name = "col" + props[i].Name, FieldName = props[i].Name, VisibleIndex = i });
             autoColumns = true;
-            if (!wasBinding) OnColumnsChanged();
         }
 
         internal void OnColumnsChanged()
@@ -308,11 +248,10 @@ namespace DevExpress.XtraGrid.Views.Grid
         void ApplySort()
         {
             if (!(rows is DataView view)) return;
-            var keys = GroupColumns().Select(c => (field: c.FieldName, desc: false)).ToList();
+            var keys = GroupColumns().Select(c => c.FieldName).ToList();
             foreach (GridColumnSortInfo s in SortInfo)
-                if (s.SortOrder != ColumnSortOrder.None && !keys.Any(k => k.field == s.Column.FieldName))
-                    keys.Add((s.Column.FieldName, s.SortOrder == ColumnSortOrder.Descending));
-            view.Sort = string.Join(", ", keys.Where(k => view.Table.Columns.Contains(k.field)).Select(k => "[" + k.field + "]" + (k.desc ? " DESC" : " ASC")));
+                if (s.SortOrder != ColumnSortOrder.None && !keys.Contains(s.Column.FieldName)) keys.Add(s.Column.FieldName);
+            view.Sort = string.Join(", ", keys.Where(k => view.Table.Columns.Contains(k)).Select(k => "[" + k + "]"));
         }
 
         // The DataGridView columns are added in display order (Mono ignores DisplayIndex changes).
@@ -392,7 +331,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         // ---- rows ----
 
         public int RowCount => rows?.Count ?? 0;
-        public int DataRowCount => RowCount;
 
         object Row(int rowHandle) => rows != null && rowHandle >= 0 && rowHandle < rows.Count ? rows[rowHandle] : null;
 
@@ -420,13 +358,8 @@ namespace DevExpress.XtraGrid.Views.Grid
             {
                 syncing = false;
             }
-            CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(rowHandle, Columns[fieldName], value));
             UpdateFooter();
         }
-
-        public void SetRowCellValue(int rowHandle, GridColumn column, object value) => SetRowCellValue(rowHandle, column.FieldName, value);
-
-        public DataRow GetDataRow(int rowHandle) => (Row(rowHandle) as DataRowView)?.Row;
 
         public int GetVisibleRowHandle(int rowVisibleIndex) => rowVisibleIndex < RowCount ? rowVisibleIndex : GridControl.InvalidRowHandle;
 
@@ -437,53 +370,14 @@ namespace DevExpress.XtraGrid.Views.Grid
             get { return focused >= 0 && focused < RowCount ? focused : GridControl.InvalidRowHandle; }
             set
             {
-                int prev = FocusedRowHandle;
                 focused = value >= 0 && value < RowCount ? value : GridControl.InvalidRowHandle;
                 SelectFocusedRow();
-                if (prev != focused) FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(prev, focused));
             }
         }
 
         public GridColumn FocusedColumn => Grid?.CurrentCell?.OwningColumn?.Tag as GridColumn;
 
         public object GetFocusedValue() => GetRowCellValue(FocusedRowHandle, FocusedColumn);
-
-        public object GetFocusedRowCellValue(string fieldName) => GetRowCellValue(FocusedRowHandle, fieldName);
-
-        public object GetFocusedRowCellValue(GridColumn column) => GetRowCellValue(FocusedRowHandle, column);
-
-        public int[] GetSelectedRows()
-        {
-            var selected = new SortedSet<int>();
-            if (Grid != null)
-                foreach (DataGridViewCell cell in Grid.SelectedCells) selected.Add(cell.RowIndex);
-            if (selected.Count == 0 && FocusedRowHandle >= 0) selected.Add(FocusedRowHandle);
-            return selected.ToArray();
-        }
-
-        public void AddNewRow()
-        {
-            object added;
-            if (rows is DataView view)
-            {
-                var drv = view.AddNew();
-                drv.EndEdit();
-                added = drv.Row;
-            }
-            else if (rows is IBindingList list && list.AllowNew) added = list.AddNew();
-            else return;
-            for (int i = 0; i < RowCount; i++)
-                if (rows[i] == added || (rows[i] as DataRowView)?.Row == added) FocusedRowHandle = i;
-            UpdateFooter();
-        }
-
-        public void DeleteRow(int rowHandle)
-        {
-            var row = Row(rowHandle);
-            if (row is DataRowView v) v.Delete();
-            else if (row != null && !rows.IsFixedSize) rows.RemoveAt(rowHandle);
-            UpdateFooter();
-        }
 
         public void ClearColumnsFilter()
         {
@@ -654,10 +548,9 @@ namespace DevExpress.XtraGrid.Views.Grid
                 e.Value = f.Format(e.Value);
                 e.FormattingApplied = true;
             }
-            if (RowStyle == null && RowCellStyle == null) return;
+            if (RowCellStyle == null) return;
             var a = new AppearanceObject();
-            RowStyle?.Invoke(this, new RowStyleEventArgs(e.RowIndex, a));
-            RowCellStyle?.Invoke(this, new RowCellStyleEventArgs(e.RowIndex, col, a));
+            RowCellStyle(this, new RowCellStyleEventArgs(e.RowIndex, col, a));
             if (!a.ForeColor.IsEmpty) e.CellStyle.ForeColor = a.ForeColor;
             if (!a.BackColor.IsEmpty) e.CellStyle.BackColor = a.BackColor;
             if (a.Font != null) e.CellStyle.Font = a.Font;
@@ -681,21 +574,10 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (!OptionsBehavior.Editable || col == null || col.OptionsColumn.ReadOnly) e.Cancel = true;
         }
 
-        void OnGridCellValueChanged(object sender, DataGridViewCellEventArgs e)
-        {
-            if (syncing || e.RowIndex < 0 || e.ColumnIndex < 0) return;
-            var col = Grid.Columns[e.ColumnIndex].Tag as GridColumn;
-            CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(e.RowIndex, col, GetRowCellValue(e.RowIndex, col)));
-            UpdateFooter();
-        }
-
         void OnCurrentCellChanged(object sender, EventArgs e)
         {
             int row = Grid.CurrentCell?.RowIndex ?? -1;
-            if (syncing || row < 0 || row == focused) return;
-            int prev = FocusedRowHandle;
-            focused = row;
-            FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(prev, row));
+            if (!syncing && row >= 0) focused = row;
         }
 
         void OnGridMouseUp(object sender, MouseEventArgs e)
@@ -705,7 +587,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             var args = new PopupMenuShowingEventArgs(new DXPopupMenu(), new GridHitInfo(hit.RowIndex >= 0 ? hit.RowIndex : GridControl.InvalidRowHandle),
                 GridControl.PointToClient(Grid.PointToScreen(e.Location)));
             PopupMenuShowing(this, args);
-            if (args.Menu.Items.Count > 0) args.Menu.ShowPopup(GridControl, args.Point);
         }
 
         // ---- layout ----

@@ -25,12 +25,10 @@ namespace DevExpress.XtraPrinting
     // Where the stand-in records print jobs, as no printer is available.
     public static class PrintLog
     {
-        public static int Count { get; private set; }
         public static string Last { get; private set; }
 
         internal static void Record(string document, string printerName)
         {
-            Count++;
             Last = document + " -> " + (string.IsNullOrEmpty(printerName) ? "varsayılan yazıcı" : printerName);
         }
     }
@@ -56,8 +54,8 @@ namespace DevExpress.XtraPrinting
 
         public void ExportToPdf(string filePath)
         {
-            if (Document == null) Link?.CreateDocument();
-            ExportFiles.WritePdf(filePath, Document ?? new PrintDocumentData("", null, null), Link?.Landscape ?? false, Link?.Margins);
+            if (Document == null) Link.CreateDocument();
+            ExportFiles.WritePdf(filePath, Document ?? new PrintDocumentData("", null, null), Link.Landscape, Link.Margins);
         }
     }
 

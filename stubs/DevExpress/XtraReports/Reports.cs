@@ -29,8 +29,6 @@ namespace DevExpress.XtraReports.Parameters
 
     public class ParameterCollection : CollectionBase
     {
-        public Parameter this[int index] => (Parameter)List[index];
-
         // Null when the report has no parameter with that name.
         public Parameter this[string name] => List.Cast<Parameter>().FirstOrDefault(p => p.Name == name);
 
@@ -128,12 +126,10 @@ namespace DevExpress.XtraReports.UI
 
         Form CreatePreview() => new PreviewForm(report.Title, report.ParameterLines(), report.DataSource, report.DataMember, () => report.Print(""));
 
-        public void ShowPreviewDialog()
+        public void ShowRibbonPreviewDialog()
         {
             using (var form = CreatePreview()) form.ShowDialog();
         }
-
-        public void ShowRibbonPreviewDialog() => ShowPreviewDialog();
 
         public void ShowPreview() => CreatePreview().Show();
 
@@ -145,7 +141,7 @@ namespace DevExpress.XtraReports.UI
 
 namespace DevExpress.XtraReports.UserDesigner
 {
-    public enum ReportState { None, Opening, Opened, Changed, Saved, Closing }
+    public enum ReportState { None, Saved }
 
     // Shows the report's data member and parameters and lets the user edit the report caption.
     public class XRDesignPanel : Panel
@@ -166,7 +162,6 @@ namespace DevExpress.XtraReports.UserDesigner
             {
                 if (loading || Report == null) return;
                 Report.DisplayName = txtBaslik.Text;
-                ReportState = ReportState.Changed;
             };
         }
 
@@ -175,7 +170,6 @@ namespace DevExpress.XtraReports.UserDesigner
 
         public void OpenReport(XtraReport report)
         {
-            ReportState = ReportState.Opening;
             Report = report;
             loading = true;
             txtBaslik.Text = report.DisplayName;
@@ -183,13 +177,11 @@ namespace DevExpress.XtraReports.UserDesigner
             lblVeri.Text = "Veri üyesi: " + report.DataMember + " (" + report.RowCount + " satır)";
             lstParametreler.Items.Clear();
             lstParametreler.Items.AddRange(report.ParameterLines());
-            ReportState = ReportState.Opened;
         }
 
         public void SaveReport(string fileName)
         {
             Report?.SaveLayoutToXml(fileName);
-            ReportState = ReportState.Saved;
         }
     }
 

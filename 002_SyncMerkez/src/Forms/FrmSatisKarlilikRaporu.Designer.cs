@@ -1,6 +1,6 @@
 namespace SyncMerkez.Forms
 {
-    partial class FrmSaticiSatisKarlilikRaporu
+    partial class FrmSatisKarlilikRaporu
     {
         private System.ComponentModel.IContainer components = null;
 
@@ -225,7 +225,7 @@ namespace SyncMerkez.Forms
             this.lblKayitSayisi.Size = new System.Drawing.Size(98, 17);
             this.lblKayitSayisi.Text = "Kayıt listelenmedi.";
             // 
-            // FrmSaticiSatisKarlilikRaporu
+            // FrmSatisKarlilikRaporu
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 14F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
@@ -234,10 +234,9 @@ namespace SyncMerkez.Forms
             this.Controls.Add(this.statusStrip1);
             this.Controls.Add(this.panelFiltre);
             this.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(162)));
-            this.Name = "FrmSaticiSatisKarlilikRaporu";
+            this.Name = "FrmSatisKarlilikRaporu";
             this.ShowIcon = false;
-            this.Text = "Firma Bazında Satış ve Karlılık Raporu";
-            this.Load += new System.EventHandler(this.FrmSaticiSatisKarlilikRaporu_Load);
+            this.Load += new System.EventHandler(this.FrmSatisKarlilikRaporu_Load);
             this.panelFiltre.ResumeLayout(false);
             this.panelFiltre.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dgvRapor)).EndInit();
