@@ -135,6 +135,9 @@ DELETE FROM DEPOLAR WHERE dep_no=981;");
                     Assert.Equal(rapor.Deger, dt.Rows[0][rapor.Kolon]);
                     Assert.Equal(new[] { 8.0, 120, 24, 96, 50.4, 45.6, 47.5 }, Degerler(dt.Rows[0], "SatisMiktari", "SatisToplami", "SatisIadeToplami", "NetSatisToplami", "MaliyetToplami", "Karlilik", "KarlilikYuzdesi"));
 
+                    // A one-day range leaves out the return of the next day.
+                    Assert.Equal(new[] { 10.0, 0 }, Degerler(Raporla(rapor.Form, Baslangic.AddDays(1), Baslangic.AddDays(1)).Rows[0], "SatisMiktari", "SatisIadeToplami"));
+
                     // LIFO: the 8 come from the newest purchase, 7.2 each.
                     Alan<ComboBox>(rapor.Form, "cmbMaliyetYontemi").SelectedIndex = 1;
                     Assert.Equal(new[] { 57.6, 38.4 }, Degerler(Raporla(rapor.Form, Baslangic, Bitis).Rows[0], "MaliyetToplami", "Karlilik"));
@@ -161,7 +164,7 @@ DELETE FROM DEPOLAR WHERE dep_no=981;");
                     Assert.Equal(true, Parametre(rapor.Parameter_DepoKriteri));
                     Assert.Equal("981", Parametre(rapor.Parameter_DepoNumaralari));
                     Assert.Equal((byte)6, Parametre(rapor.Parameter_GrupTuru));
-                    Assert.Equal(Bitis.AddDays(1).AddMilliseconds(-1), Parametre(rapor.Parameter_BitisTarihi));
+                    Assert.Equal(Bitis.AddDays(1).AddMilliseconds(-3), Parametre(rapor.Parameter_BitisTarihi));
                     Assert.Equal(false, Parametre(rapor.Parameter_SrmMerkeziKriteri));
                     Assert.Equal("15.05.2033 - 20.05.2033, T10 DEPO 981, TÜM SRM. MERKEZLERİ, Marka Bazında, KDV Dahil", Parametre(rapor.Parameter_Kriterler));
                 }

@@ -96,9 +96,9 @@ DELETE FROM DEPOLAR WHERE dep_no IN (1401, 1403);");
         [Fact]
         public void GrupPrimTutarlariPaysTheRatesOnNetTillSalesAboveTheLowerLimit()
         {
-            Calistir(SqlHelper.SyncConn, "DELETE FROM PrimParametreleri WHERE grup_kodu='T14R'; INSERT INTO PrimParametreleri (grup_turu, grup_kodu, depo_no, alt_limit, yuzde1, yuzde2, yuzde3) VALUES (0, 'T14R', 1401, 50, 1, 2, 3)");
             try
             {
+                PrimTanimla("T14R", 50, 1, 2, 3);
                 var frm = Ac(new FrmGrupPrimTutarlari());
                 Alan<RadioButton>(frm, "rbPosHareketleri").Checked = true;
                 Alan<DateTimePicker>(frm, "dtpBaslangicTarihi").Value = Satis;
@@ -112,7 +112,7 @@ DELETE FROM DEPOLAR WHERE dep_no IN (1401, 1403);");
                 Assert.Equal("T14 REYON", dt.Rows[0]["GrupAdi"]);
                 Assert.Equal(new[] { 55.0, 0.55, 1.1, 1.65 }, Degerler(dt.Rows[0], "KdvliNetTutar", "Prim1Tutar", "Prim2Tutar", "Prim3Tutar"));
 
-                Calistir(SqlHelper.SyncConn, "UPDATE PrimParametreleri SET alt_limit=60 WHERE grup_kodu='T14R'");
+                PrimTanimla("T14R", 60, 1, 2, 3);
                 dt = Tikla<DevExpress.XtraGrid.GridControl>(frm, "btnRaporla_Click", "gridControl1");
                 Assert.Equal(new[] { 55.0, 0, 0, 0 }, Degerler(dt.Rows[0], "KdvliNetTutar", "Prim1Tutar", "Prim2Tutar", "Prim3Tutar"));
 
@@ -124,6 +124,18 @@ DELETE FROM DEPOLAR WHERE dep_no IN (1401, 1403);");
             finally
             {
                 Calistir(SqlHelper.SyncConn, "DELETE FROM PrimParametreleri WHERE grup_kodu='T14R'");
+            }
+        }
+
+        /// <summary>Saves the group's lower limit and rates through Ayarlar ve Tanımlar → Grup Prim Tanımları.</summary>
+        static void PrimTanimla(string kod, params double[] degerler)
+        {
+            using (var frm = Ac(new FrmGrupPrimEslestirmeleri()))
+            {
+                Application.DoEvents();
+                DataGridViewRow satir = Alan<DataGridView>(frm, "dgvPrimYuzdeleri").Rows.Cast<DataGridViewRow>().First(r => kod.Equals(r.Cells["clmKod"].Value));
+                for (int i = 0; i < degerler.Length; i++) satir.Cells[i + 2].Value = degerler[i];
+                Db.CloseDialogs(() => frm.GetType().GetMethod("btnKaydet_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { null, EventArgs.Empty }));
             }
         }
 
@@ -253,6 +265,11 @@ VALUES (@Satis, 1, 1, 1, 'T14-STK2', 2, 1403, 1403), (@Dun, 1, 1, 1, 'T14-STK2',
             var noktalar = chart.Series[0].Points;
             Assert.Equal(65.0, noktalar.Single(n => n.AxisLabel == "T14 ANA").YValues[0]);
             Assert.Equal(string.Format("Toplam: {0:#,##0.00}", noktalar.Sum(n => n.YValues[0])), Alan<Label>(frm, "lblToplamTutar").Text);
+
+            // The day before the sale alone leaves out the sale of the next midnight.
+            Alan<DateTimePicker>(frm, "dtpBaslangicTarihi").Value = Alan<DateTimePicker>(frm, "dtpBitisTarihi").Value = Satis.AddDays(-1);
+            Db.CloseDialogs(() => frm.GetType().GetMethod("BtnRaporla_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { null, EventArgs.Empty }));
+            Assert.Empty(chart.Series);
         }
 
         #endregion

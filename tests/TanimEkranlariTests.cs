@@ -224,10 +224,9 @@ namespace Tests
         #region FrmGrupPrimEslestirmeleri
 
         [Fact]
-        public void GrupPrimEslestirmeleriUpsertsAndLoadsTheGroupBonus()
+        public void GrupPrimEslestirmeleriShowsSavedRatesAndSavesThemForEveryDepot()
         {
-            Calistir(SqlHelper.UzakMikroConn, SyncMerkez.Properties.Resources.DinamikGrupPrimleri);
-            Calistir(SqlHelper.UzakMikroConn, "INSERT INTO STOK_REYONLARI (ryn_kod, ryn_ismi) VALUES ('T15R', 'T15 REYON')");
+            Calistir(SqlHelper.UzakMikroConn, "INSERT INTO STOK_REYONLARI (ryn_kod, ryn_ismi) VALUES ('T15R', 'T15 REYON'); INSERT INTO DEPOLAR (dep_no, dep_adi) VALUES (1501, 'T15 DEPO')");
             try
             {
                 for (int tur = 0; tur < 2; tur++)
@@ -235,27 +234,26 @@ namespace Tests
                     using (FrmGrupPrimEslestirmeleri frm = new FrmGrupPrimEslestirmeleri())
                     {
                         Goster(frm);
-                        // Mono clears the values loaded in the constructor when the form is shown; picking the type loads them again.
-                        Cagir(frm, "cmbGrupTuru_SelectedIndexChanged");
-                        DataGridView dgv = Alan<DataGridView>(frm, "dgvPrimYuzdeleri");
-                        DataGridViewRow satir = dgv.Rows.Cast<DataGridViewRow>().First(r => "T15R".Equals(r.Cells["clmKod"].Value));
-                        if (tur == 1) Assert.Equal(500.0, Convert.ToDouble(satir.Cells["clmAltLimit"].Value));
-                        // Mono shows an empty cell as "" instead of its NullValue "0", which the save cannot parse.
-                        foreach (DataGridViewCell hucre in dgv.Rows.Cast<DataGridViewRow>().SelectMany(r => r.Cells.Cast<DataGridViewCell>()).Where(h => h.Value == null))
-                            hucre.Value = 0.0;
+                        DataGridViewRow satir = Alan<DataGridView>(frm, "dgvPrimYuzdeleri").Rows.Cast<DataGridViewRow>().First(r => "T15R".Equals(r.Cells["clmKod"].Value));
+                        // The rates saved the first time show when the screen opens again; the cells left blank were saved as 0.
+                        if (tur == 1) Assert.Equal("500,00|0,00|2,50|0,00", string.Join("|", satir.Cells.Cast<DataGridViewCell>().Skip(2).Select(h => h.FormattedValue)));
                         satir.Cells["clmAltLimit"].Value = 500.0 * (tur + 1);
                         satir.Cells["clmYuzde2"].Value = 2.5;
                         Db.CloseDialogs(() => Cagir(frm, "btnKaydet_Click"));
                     }
+                    // A depot opened after the first save gets the rates with the next one.
+                    if (tur == 0) Calistir(SqlHelper.UzakMikroConn, "INSERT INTO DEPOLAR (dep_no, dep_adi) VALUES (1502, 'T15 DEPO 2')");
                 }
 
-                DataTable dt = SqlHelper.GrupPrimEslestirmeleriniAl(0, "T15R");
-                Assert.Single(dt.Rows);
-                Assert.Equal("1000|0|2.5|0", string.Join("|", dt.Rows[0].ItemArray.Select(v => Convert.ToDouble(v).ToString(System.Globalization.CultureInfo.InvariantCulture))));
+                SqlHelper.SyncConn.CreateParameters(0);
+                DataTable dt = SqlHelper.SyncConn.ExecuteDataSet(CommandType.Text,
+                    "SELECT depo_no, alt_limit, yuzde1, yuzde2, yuzde3 FROM PrimParametreleri WHERE grup_turu=0 AND grup_kodu='T15R' AND depo_no IN (1501, 1502) ORDER BY depo_no").Tables[0];
+                Assert.Equal("1501:1000|0|2.5|0 1502:1000|0|2.5|0", string.Join(" ", dt.Rows.Cast<DataRow>().Select(r => r[0] + ":" + string.Join("|", r.ItemArray.Skip(1).Select(v => Convert.ToDouble(v).ToString(System.Globalization.CultureInfo.InvariantCulture))))));
             }
             finally
             {
-                Calistir(SqlHelper.UzakMikroConn, "DELETE FROM DINAMIK_GRUP_PRIMLERI WHERE GrupKodu='T15R'; DELETE FROM STOK_REYONLARI WHERE ryn_kod='T15R'");
+                Calistir(SqlHelper.SyncConn, "DELETE FROM PrimParametreleri WHERE grup_kodu='T15R'");
+                Calistir(SqlHelper.UzakMikroConn, "DELETE FROM STOK_REYONLARI WHERE ryn_kod='T15R'; DELETE FROM DEPOLAR WHERE dep_no IN (1501, 1502)");
             }
         }
 
@@ -437,7 +435,7 @@ namespace Tests
                 frm.Controls.Add(dgv);
                 dgv.Columns.Add("clmStok", "Stok");
                 dgv.Columns.Add("clmTutar", "Tutar");
-                dgv.Rows.Add("ELMA", "12,50");
+                dgv.Rows.Add("ELMA", "28,8");
                 dgv.Rows.Add("ARMUT", "3");
                 Goster(frm);
                 try
@@ -450,7 +448,10 @@ namespace Tests
                         using (XLWorkbook wb = new XLWorkbook(fs))
                         {
                             IXLWorksheet ws = wb.Worksheet(1);
-                            Assert.Equal("Stok|Tutar|ELMA|12,50|ARMUT|3", string.Join("|", new[] { "A1", "B1", "A2", "B2", "A3", "B3" }.Select(a => ws.Cell(a).GetString())));
+                            Assert.Equal("Stok|Tutar|ELMA|ARMUT", string.Join("|", new[] { "A1", "B1", "A2", "A3" }.Select(a => ws.Cell(a).GetString())));
+                            // The texts are read as Excel reads them typed in tr-TR: "28,8" is the number 28.8, not 28 August.
+                            Assert.Equal(XLDataType.Number, ws.Cell("B2").DataType);
+                            Assert.Equal(new[] { 28.8, 3 }, new[] { "B2", "B3" }.Select(a => ws.Cell(a).GetDouble()));
                         }
                     }
                 }

@@ -3,8 +3,10 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Printing;
+using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using ClosedXML.Excel;
 
@@ -180,7 +182,9 @@ namespace Microsoft.Office.Interop.Excel
             {
                 IXLCell xc = xs.Cell(kv.Key.Item1, kv.Key.Item2);
                 CellData c = kv.Value;
-                if (c.Value != null)
+                if (c.Value is string)
+                    WriteText(xc, (string)c.Value);
+                else if (c.Value != null)
                     xc.Value = c.Value;
                 if (c.Bold)
                     xc.Style.Font.Bold = true;
@@ -208,6 +212,28 @@ namespace Microsoft.Office.Interop.Excel
             xs.PageSetup.Margins.Bottom = PageSetup.BottomMargin / 72;
             if (PageSetup.Zoom is IConvertible)
                 xs.PageSetup.Scale = Convert.ToInt32(PageSetup.Zoom);
+        }
+
+        /// <summary>
+        /// Excel reads a text written to a cell as if it were typed in the current culture: a number ("28,8", "1.234,5"
+        /// in tr-TR), else a date ("13.12.2026"), else text as it is.
+        /// </summary>
+        private static void WriteText(IXLCell xc, string text)
+        {
+            CultureInfo culture = CultureInfo.CurrentCulture;
+            NumberFormatInfo nf = culture.NumberFormat;
+            string integerPart = text.Split(new[] { nf.NumberDecimalSeparator }, StringSplitOptions.None)[0].Trim();
+            // A group separator only stands between groups of three digits, so "13.12.2026" is not a number.
+            bool grouping = !integerPart.Contains(nf.NumberGroupSeparator)
+                || Regex.IsMatch(integerPart, @"^[-+]?\d{1,3}(" + Regex.Escape(nf.NumberGroupSeparator) + @"\d{3})+$");
+            double number;
+            DateTime date;
+            if (grouping && double.TryParse(text, NumberStyles.Float | NumberStyles.AllowThousands, culture, out number))
+                xc.Value = number;
+            else if (DateTime.TryParse(text, culture, DateTimeStyles.None, out date))
+                xc.Value = date;
+            else
+                xc.SetValue(text);
         }
     }
 

@@ -665,6 +665,16 @@ END";
             }
         }
 
+        /// <summary>
+        /// The text a grid cell shows. For an empty cell Windows gives the column's NullValue, Mono gives "", so that
+        /// case is read as the column's NullValue too.
+        /// </summary>
+        internal static object HucreDegeri(DataGridViewCell hucre)
+        {
+            object deger = hucre.FormattedValue;
+            return "".Equals(deger) ? hucre.OwningColumn.DefaultCellStyle.NullValue : deger;
+        }
+
         internal static bool IsThereAnyOpenForm(Type formType)
         {
             foreach (Form frm in Application.OpenForms)

@@ -257,9 +257,11 @@ namespace SyncMerkez.Classes
             return Tablo(SyncConn, "SELECT YetkiGrupID, Aciklama FROM KULLANICI_YETKI_GRUPLARI ORDER BY YetkiGrupID");
         }
 
-        internal static void YetkiGrubuEkle(string aciklama)
+        /// <summary>Returns the new group's ID.</summary>
+        internal static int YetkiGrubuEkle(string aciklama)
         {
-            Calistir(SyncConn, "INSERT INTO KULLANICI_YETKI_GRUPLARI (Aciklama) VALUES (@Aciklama)", P("@Aciklama", aciklama));
+            return Convert.ToInt32(Deger(SyncConn, "INSERT INTO KULLANICI_YETKI_GRUPLARI (Aciklama) VALUES (@Aciklama); SELECT SCOPE_IDENTITY()",
+                P("@Aciklama", aciklama)));
         }
 
         internal static void YetkiGrubuGuncelle(int yetkiGrupID, string aciklama)
@@ -610,35 +612,42 @@ namespace SyncMerkez.Classes
 
         #endregion
 
-        #region Grup prim eşleştirmeleri (Mikro, çağıranın işleminde)
+        #region Grup prim eşleştirmeleri (Mikro bağlantısında, çağıranın işleminde)
 
+        /// <summary>
+        /// Group bonus rates live in the sync database's PrimParametreleri, which the group bonus report joins per depot;
+        /// a definition holds for every depot of the company, so it is one row per DEPOLAR depot.
+        /// </summary>
         internal static DataTable GrupPrimEslestirmeleriniAl(byte grupTuru, string grupKodu)
         {
-            return Tablo(UzakMikroConn, @"SELECT AltLimit, Yuzde1, Yuzde2, Yuzde3 FROM DINAMIK_GRUP_PRIMLERI
-                                          WHERE GrupTuru=@GrupTuru AND GrupKodu=@GrupKodu",
+            return Tablo(UzakMikroConn, $@"SELECT TOP 1 alt_limit AS AltLimit, yuzde1 AS Yuzde1, yuzde2 AS Yuzde2, yuzde3 AS Yuzde3
+                                           FROM {SyncDb}PrimParametreleri WHERE grup_turu=@GrupTuru AND grup_kodu=@GrupKodu ORDER BY depo_no",
                 P("@GrupTuru", grupTuru), P("@GrupKodu", grupKodu));
         }
 
         internal static bool GrupPrimEslestirmesiKayitli(byte grupTuru, string grupKodu)
         {
-            return Convert.ToInt32(Deger(UzakMikroConn, "SELECT COUNT(1) FROM DINAMIK_GRUP_PRIMLERI WHERE GrupTuru=@GrupTuru AND GrupKodu=@GrupKodu",
-                P("@GrupTuru", grupTuru), P("@GrupKodu", grupKodu))) > 0;
+            return GrupPrimEslestirmeleriniAl(grupTuru, grupKodu).Rows.Count > 0;
         }
 
+        /// <summary>Adds the rates for each depot that has no row for the group yet.</summary>
         internal static void GrupPrimEslestirmesiEkle(byte grupTuru, string grupKodu, double altLimit, float yuzde1, float yuzde2, float yuzde3)
         {
-            Calistir(UzakMikroConn, @"INSERT INTO DINAMIK_GRUP_PRIMLERI (GrupTuru, GrupKodu, AltLimit, Yuzde1, Yuzde2, Yuzde3)
-                                      VALUES (@GrupTuru, @GrupKodu, @AltLimit, @Yuzde1, @Yuzde2, @Yuzde3)",
+            Calistir(UzakMikroConn, $@"INSERT INTO {SyncDb}PrimParametreleri (grup_turu, grup_kodu, depo_no, alt_limit, yuzde1, yuzde2, yuzde3)
+                                      SELECT @GrupTuru, @GrupKodu, dep_no, @AltLimit, @Yuzde1, @Yuzde2, @Yuzde3 FROM DEPOLAR
+                                      WHERE dep_no NOT IN (SELECT depo_no FROM {SyncDb}PrimParametreleri WHERE grup_turu=@GrupTuru AND grup_kodu=@GrupKodu)",
                 P("@GrupTuru", grupTuru), P("@GrupKodu", grupKodu), P("@AltLimit", altLimit),
                 P("@Yuzde1", yuzde1), P("@Yuzde2", yuzde2), P("@Yuzde3", yuzde3));
         }
 
+        /// <summary>Sets the rates in every depot, depots added since the last save included.</summary>
         internal static void GrupPrimEslestirmesiGuncelle(byte grupTuru, string grupKodu, double altLimit, float yuzde1, float yuzde2, float yuzde3)
         {
-            Calistir(UzakMikroConn, @"UPDATE DINAMIK_GRUP_PRIMLERI SET AltLimit=@AltLimit, Yuzde1=@Yuzde1, Yuzde2=@Yuzde2, Yuzde3=@Yuzde3
-                                      WHERE GrupTuru=@GrupTuru AND GrupKodu=@GrupKodu",
+            Calistir(UzakMikroConn, $@"UPDATE {SyncDb}PrimParametreleri SET alt_limit=@AltLimit, yuzde1=@Yuzde1, yuzde2=@Yuzde2, yuzde3=@Yuzde3
+                                      WHERE grup_turu=@GrupTuru AND grup_kodu=@GrupKodu",
                 P("@GrupTuru", grupTuru), P("@GrupKodu", grupKodu), P("@AltLimit", altLimit),
                 P("@Yuzde1", yuzde1), P("@Yuzde2", yuzde2), P("@Yuzde3", yuzde3));
+            GrupPrimEslestirmesiEkle(grupTuru, grupKodu, altLimit, yuzde1, yuzde2, yuzde3);
         }
 
         #endregion

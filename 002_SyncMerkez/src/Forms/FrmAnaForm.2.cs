@@ -416,10 +416,10 @@ namespace SyncMerkez.Forms
 
                 rpStoklar.ParameterFields["@BitisTarihi"].CurrentValues.Clear();
                 ParameterDiscreteValue pdvTarih5 = new ParameterDiscreteValue();
-                // The end is one millisecond before the next midnight. For a server day of 10:00
-                // on day D, the start is D 00:00:00.000 and the end is D 23:59:59.999, which
+                // The end is the last datetime tick before the next midnight. For a server day of
+                // 10:00 on day D, the start is D 00:00:00.000 and the end is D 23:59:59.997, which
                 // covers the whole day inclusively.
-                pdvTarih5.Value = Classes.SqlHelper.GetServerToday(true).AddDays(1).AddMilliseconds(-1);
+                pdvTarih5.Value = Classes.SqlHelper.GetServerToday(true).AddDays(1).AddMilliseconds(-3);
                 rpStoklar.ParameterFields["@BitisTarihi"].CurrentValues.Add(pdvTarih5);
 
                 rpStoklar.ParameterFields["SirketIsmi"].CurrentValues.Clear();

@@ -37,10 +37,10 @@ namespace SyncMerkez.Forms
 
                 SqlHelper.SyncConn.CreateParameters(2);
                 SqlHelper.SyncConn.AddParameters(0, "@BaslangicTarihi", dtpBaslangicTarihi.Value.Date);
-                // The range starts at midnight of the first day and ends at the last millisecond
+                // The range starts at midnight of the first day and ends at the last datetime tick
                 // of the last day, so BETWEEN includes both whole days; for example, 5 March ends
-                // at 23:59:59.999.
-                SqlHelper.SyncConn.AddParameters(1, "@BitisTarihi", dtpBitisTarihi.Value.Date.AddDays(1).AddMilliseconds(-1));
+                // at 23:59:59.997.
+                SqlHelper.SyncConn.AddParameters(1, "@BitisTarihi", dtpBitisTarihi.Value.Date.AddDays(1).AddMilliseconds(-3));
 
                 #endregion
 

@@ -14,10 +14,10 @@ namespace SyncMerkez.Forms
         public FrmGrupPrimEslestirmeleri()
         {
             InitializeComponent();
-            // Setting the index here fires SelectedIndexChanged, because the handler is already
-            // wired in InitializeComponent, so the first group list loads before the form is
-            // shown.
-            cmbGrupTuru.SelectedIndex = 0;
+            // Setting the index fires SelectedIndexChanged, because the handler is already wired
+            // in InitializeComponent, so the first group list loads when the form is shown (Mono
+            // clears rate cells filled before that).
+            Shown += (sender, e) => cmbGrupTuru.SelectedIndex = 0;
         }
 
         private string GrupKriteriOlustur()
@@ -142,10 +142,10 @@ namespace SyncMerkez.Forms
                     // FormattedValue goes through the N2 format, so a typed 1.237 is read back as
                     // 1.24. An empty cell shows its NullValue "0" and is saved as zero. Parsing
                     // uses the current culture.
-                    double altLimit = Convert.ToDouble(row.Cells["clmAltLimit"].FormattedValue);
-                    float yuzde1 = (float)Convert.ToDouble(row.Cells["clmYuzde1"].FormattedValue);
-                    float yuzde2 = (float)Convert.ToDouble(row.Cells["clmYuzde2"].FormattedValue);
-                    float yuzde3 = (float)Convert.ToDouble(row.Cells["clmYuzde3"].FormattedValue);
+                    double altLimit = Convert.ToDouble(CommonHelper.HucreDegeri(row.Cells["clmAltLimit"]));
+                    float yuzde1 = (float)Convert.ToDouble(CommonHelper.HucreDegeri(row.Cells["clmYuzde1"]));
+                    float yuzde2 = (float)Convert.ToDouble(CommonHelper.HucreDegeri(row.Cells["clmYuzde2"]));
+                    float yuzde3 = (float)Convert.ToDouble(CommonHelper.HucreDegeri(row.Cells["clmYuzde3"]));
                     // A row is updated if its key exists and inserted if it does not.
                     if (SqlHelper.GrupPrimEslestirmesiKayitli(grupTuru, grupKodu))
                     {

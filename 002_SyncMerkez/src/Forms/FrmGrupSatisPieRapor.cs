@@ -103,10 +103,10 @@ namespace SyncMerkez.Forms
                 }
 
                 DateTime DT1 = dtpBaslangicTarihi.Value.Date;
-                // The end date is pushed to its last millisecond so that BETWEEN, which includes
+                // The end date is pushed to its last datetime tick so that BETWEEN, which includes
                 // both ends, counts the whole final day. For example, an end date of 14 Jan gives
-                // 14 Jan 23:59:59.999.
-                DateTime DT2 = dtpBitisTarihi.Value.Date.AddDays(1).AddMilliseconds(-1);
+                // 14 Jan 23:59:59.997.
+                DateTime DT2 = dtpBitisTarihi.Value.Date.AddDays(1).AddMilliseconds(-3);
 
                 int depoNo = Convert.ToInt32(cmbDepo.SelectedValue);
 

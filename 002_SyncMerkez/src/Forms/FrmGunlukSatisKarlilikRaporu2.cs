@@ -109,7 +109,7 @@ ORDER BY {(depoBasinda ? "T.depo_no, " : "")}T.tarih";
 
                 SqlHelper.UzakMikroConn.CreateParameters(4);
                 SqlHelper.UzakMikroConn.AddParameters(0, "@BaslangicTarihi", dtpBaslangicTarihi.Value.Date);
-                SqlHelper.UzakMikroConn.AddParameters(1, "@BitisTarihi", dtpBitisTarihi.Value.Date.AddDays(1).AddMilliseconds(-1));
+                SqlHelper.UzakMikroConn.AddParameters(1, "@BitisTarihi", dtpBitisTarihi.Value.Date.AddDays(1).AddMilliseconds(-3));
                 SqlHelper.UzakMikroConn.AddParameters(2, "@VergiDahil", chbVergiDahil.Checked);
                 SqlHelper.UzakMikroConn.AddParameters(3, "@DepoNo", Convert.ToInt32((cmbDepo.SelectedItem as ListItem).Value));
                 DataTable dt = SqlHelper.UzakMikroConn.ExecuteDataSet(CommandType.Text, query).Tables[0];

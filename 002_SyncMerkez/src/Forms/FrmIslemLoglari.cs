@@ -38,10 +38,10 @@ namespace SyncMerkez.Forms
 
                 SqlHelper.SyncConn.CreateParameters(2);
                 SqlHelper.SyncConn.AddParameters(0, "@BaslangicTarihi", dtpBaslangicTarihi.Value.Date);
-                // The end bound is the last millisecond of the chosen end day, so the inclusive
+                // The end bound is the last datetime tick of the chosen end day, so the inclusive
                 // BETWEEN covers that whole day; for example, 5 March becomes 5 March
-                // 23:59:59.999.
-                SqlHelper.SyncConn.AddParameters(1, "@BitisTarihi", dtpBitisTarihi.Value.Date.AddDays(1).AddMilliseconds(-1));
+                // 23:59:59.997.
+                SqlHelper.SyncConn.AddParameters(1, "@BitisTarihi", dtpBitisTarihi.Value.Date.AddDays(1).AddMilliseconds(-3));
 
                 #endregion
 

@@ -48,7 +48,7 @@ namespace SyncMerkez.Forms
 
             // A row not yet saved has no ID and displays the column's NullValue "-1", which is how
             // new rows are told apart.
-            int YetkiGrupID = Convert.ToInt32(dgvYetkiGruplari["clmYetkiGrupID", RowIndex].FormattedValue);
+            int YetkiGrupID = Convert.ToInt32(CommonHelper.HucreDegeri(dgvYetkiGruplari["clmYetkiGrupID", RowIndex]));
             string Aciklama = dgvYetkiGruplari["clmAciklama", RowIndex].FormattedValue.ToString();
 
             // A new row left with an empty description is not saved.
@@ -58,7 +58,8 @@ namespace SyncMerkez.Forms
             {
                 if (YetkiGrupID == -1)
                 {
-                    SqlHelper.YetkiGrubuEkle(Aciklama);
+                    // The row keeps its new ID, so a later edit of it renames the group.
+                    dgvYetkiGruplari["clmYetkiGrupID", RowIndex].Value = SqlHelper.YetkiGrubuEkle(Aciklama);
                 }
                 else
                 {
@@ -104,7 +105,7 @@ namespace SyncMerkez.Forms
 
             try
             {
-                int YetkiGrupID = Convert.ToInt32(dgvYetkiGruplari["clmYetkiGrupID", seciliSatirIndex].FormattedValue);
+                int YetkiGrupID = Convert.ToInt32(CommonHelper.HucreDegeri(dgvYetkiGruplari["clmYetkiGrupID", seciliSatirIndex]));
 
                 // A row still showing -1 exists only in the grid and is removed without a database
                 // call.

@@ -78,7 +78,7 @@ namespace SyncMerkez.Forms
                 Cursor.Current = Cursors.WaitCursor;
 
                 DateTime baslangicTarihi = dtpBaslangicTarihi.Value.Date;
-                DateTime bitisTarihi = dtpBitisTarihi.Value.Date.AddDays(1).AddMilliseconds(-1);
+                DateTime bitisTarihi = dtpBitisTarihi.Value.Date.AddDays(1).AddMilliseconds(-3);
                 string[] grup = grupTurleri[cmbGrupTuru.SelectedIndex];
 
                 if (cmbMaliyetYontemi.SelectedIndex == 0)
@@ -205,7 +205,7 @@ ORDER BY SUM(T.satis)-SUM(T.iade) DESC";
                 ParametreAyarla(oRapor, "@ReyonKodlari", string.Empty);
                 ParametreAyarla(oRapor, "@TarihKriteri", true);
                 ParametreAyarla(oRapor, "@BaslangicTarihi", dtpBaslangicTarihi.Value.Date);
-                ParametreAyarla(oRapor, "@BitisTarihi", dtpBitisTarihi.Value.Date.AddDays(1).AddMilliseconds(-1));
+                ParametreAyarla(oRapor, "@BitisTarihi", dtpBitisTarihi.Value.Date.AddDays(1).AddMilliseconds(-3));
                 ParametreAyarla(oRapor, "@GrupTuru", (byte)cmbGrupTuru.SelectedIndex);
                 ParametreAyarla(oRapor, "@SadecePosSatislari", chbSadecePosSatislari.Checked);
                 ParametreAyarla(oRapor, "@SrmMerkeziKriteri", srmMerkeziKriteri);

@@ -61,7 +61,7 @@ namespace SyncMerkez.Forms
                 Cursor.Current = Cursors.WaitCursor;
 
                 DateTime baslangicTarihi = dtpBaslangicTarihi.Value.Date;
-                DateTime bitisTarihi = dtpBitisTarihi.Value.Date.AddDays(1).AddMilliseconds(-1);
+                DateTime bitisTarihi = dtpBitisTarihi.Value.Date.AddDays(1).AddMilliseconds(-3);
 
                 // Fills LIFO_GECICI with the average purchase price of every stock sold in the range.
                 if (cmbMaliyetYontemi.SelectedIndex == 0)

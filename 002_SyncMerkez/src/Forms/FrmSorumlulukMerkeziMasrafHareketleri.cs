@@ -71,15 +71,15 @@ namespace SyncMerkez.Forms
                 {
                     SqlHelper.UzakMikroConn.CreateParameters(2);
                     SqlHelper.UzakMikroConn.AddParameters(0, "@BaslangicTarihi", dtpBaslangicTarihi.Value.Date);
-                    // Moving the end to one millisecond before the next midnight makes BETWEEN
-                    // take in the whole last day, time parts included.
-                    SqlHelper.UzakMikroConn.AddParameters(1, "@BitisTarihi", dtpBitisTarihi.Value.Date.AddDays(1).AddMilliseconds(-1));
+                    // Moving the end to the last datetime tick before the next midnight makes
+                    // BETWEEN take in the whole last day, time parts included.
+                    SqlHelper.UzakMikroConn.AddParameters(1, "@BitisTarihi", dtpBitisTarihi.Value.Date.AddDays(1).AddMilliseconds(-3));
                 }
                 else
                 {
                     SqlHelper.UzakMikroConn.CreateParameters(3);
                     SqlHelper.UzakMikroConn.AddParameters(0, "@BaslangicTarihi", dtpBaslangicTarihi.Value.Date);
-                    SqlHelper.UzakMikroConn.AddParameters(1, "@BitisTarihi", dtpBitisTarihi.Value.Date.AddDays(1).AddMilliseconds(-1));
+                    SqlHelper.UzakMikroConn.AddParameters(1, "@BitisTarihi", dtpBitisTarihi.Value.Date.AddDays(1).AddMilliseconds(-3));
                     SqlHelper.UzakMikroConn.AddParameters(2, "@SrmMerKodu", srmMerKodu);
                 }
 

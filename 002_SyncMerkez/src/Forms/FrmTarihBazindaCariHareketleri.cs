@@ -45,10 +45,10 @@ namespace SyncMerkez.Forms
 
                 SqlHelper.UzakMikroConn.CreateParameters(2);
                 SqlHelper.UzakMikroConn.AddParameters(0, "@BaslangicTarihi", dtpBaslangicTarihi.Value.Date);
-                // BETWEEN is inclusive, so the end bound is pushed past the chosen day. An end
-                // date of 5 Jan becomes 6 Jan 00:00:00.001, which keeps changes made late on 5
-                // Jan.
-                SqlHelper.UzakMikroConn.AddParameters(1, "@BitisTarihi", dtpBitisTarihi.Value.Date.AddDays(1).AddMilliseconds(1));
+                // BETWEEN is inclusive, so the end bound is the last datetime tick of the chosen
+                // day. An end date of 5 Jan becomes 5 Jan 23:59:59.997, which keeps changes made
+                // late on 5 Jan.
+                SqlHelper.UzakMikroConn.AddParameters(1, "@BitisTarihi", dtpBitisTarihi.Value.Date.AddDays(1).AddMilliseconds(-3));
 
                 dgvCariHareketleri.DataSource = SqlHelper.UzakMikroConn.ExecuteDataSet(CommandType.Text, Sql).Tables[0];
             }
