@@ -96,7 +96,7 @@ namespace Tests
         #region FrmKullaniciYetkiGruplari, FrmKullaniciYetkileri
 
         [Fact]
-        public void YetkiGrubuIsRenamedInTheGridAndDeletedFromItsMenu()
+        public void YetkiGrubuIsAddedAndRenamedInTheGridAndDeletedFromItsMenu()
         {
             Calistir(SqlHelper.SyncConn, "INSERT INTO KULLANICI_YETKI_GRUPLARI (Aciklama) VALUES ('T15 KASİYERLER')");
             try
@@ -107,12 +107,16 @@ namespace Tests
                     DataGridView dgv = Alan<DataGridView>(frm, "dgvYetkiGruplari");
                     int satir = dgv.Rows.Cast<DataGridViewRow>().First(r => "T15 KASİYERLER".Equals(r.Cells["clmAciklama"].Value)).Index;
                     HucreYaz(dgv, satir, "clmAciklama", "T15 ŞEFLER");
-                    Assert.Single(SqlHelper.YetkiGrublariniAl().Select("Aciklama='T15 ŞEFLER'"));
+                    // A name typed into the new row is inserted once: editing that row again renames the new group.
+                    int yeni = dgv.NewRowIndex;
+                    HucreYaz(dgv, yeni, "clmAciklama", "T15 KASA");
+                    HucreYaz(dgv, yeni, "clmAciklama", "T15 MÜDÜR");
+                    Assert.Equal("T15 MÜDÜR|T15 ŞEFLER", string.Join("|", SqlHelper.YetkiGrublariniAl().Select("Aciklama LIKE 'T15 %'", "Aciklama").Select(r => r["Aciklama"])));
 
                     SatiraTikla(frm, "dgvYetkiGruplari", satir);
                     Cevapla(() => Cagir(frm, "mnSatirSil_Click"), "Yes");
                 }
-                Assert.Empty(SqlHelper.YetkiGrublariniAl().Select("Aciklama LIKE 'T15 %'"));
+                Assert.Equal("T15 MÜDÜR", SqlHelper.YetkiGrublariniAl().Select("Aciklama LIKE 'T15 %'").Single()["Aciklama"]);
             }
             finally
             {
@@ -520,6 +524,8 @@ namespace Tests
             dgv.BeginEdit(true);
             dgv.EditingControl.Text = deger;
             dgv.EndEdit();
+            // The grid saves the row once the edit has finished.
+            Application.DoEvents();
         }
 
         static void SatiraTikla(Form frm, string grid, int satir)

@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Windows.Forms;
 using SyncMerkez.Classes;
 
@@ -21,7 +22,9 @@ namespace SyncMerkez.Forms
 
         private void YetkiGruplariGetir()
         {
-            dgvYetkiGruplari.DataSource = SqlHelper.YetkiGrublariniAl();
+            // The rows are added unbound: Mono's grid adds empty rows to a bound table when its new row is edited.
+            foreach (DataRow row in SqlHelper.YetkiGrublariniAl().Rows)
+                dgvYetkiGruplari.Rows.Add(row["YetkiGrupID"], row["Aciklama"]);
             // Every loaded row is coloured GreenYellow, the same colour as a successful save.
             CommonHelper.SatirRenklendir(dgvYetkiGruplari, 0, dgvYetkiGruplari.RowCount - 1, System.Drawing.Color.GreenYellow);
         }
@@ -40,6 +43,13 @@ namespace SyncMerkez.Forms
         #region ***** Grid Eventleri *****
 
         private void dgvYetkiGruplari_CellEndEdit(object sender, DataGridViewCellEventArgs e)
+        {
+            // While this event runs Mono still shows an edited new row as the empty new row, so the row is saved once
+            // the grid has finished the edit.
+            BeginInvoke((Action)(() => YetkiGrubuKaydet(e)));
+        }
+
+        private void YetkiGrubuKaydet(DataGridViewCellEventArgs e)
         {
             int RowIndex = e.RowIndex;
             int ColumnIndex = e.ColumnIndex;
