@@ -612,7 +612,7 @@ namespace SyncMerkez.Classes
 
         #endregion
 
-        #region Grup prim eşleştirmeleri (Mikro bağlantısında, çağıranın işleminde)
+        #region Grup prim eşleştirmeleri (Mikro, çağıranın işleminde)
 
         /// <summary>
         /// Group bonus rates live in the sync database's PrimParametreleri, which the group bonus report joins per depot;
