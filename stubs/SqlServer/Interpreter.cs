@@ -59,15 +59,19 @@ namespace SqlServerStandIn
         Translator T => new Translator(this);
 
         // Runs a statement; what it held (function results, inline functions' parameters) is released after it.
+        // GETDATE() and its kin give the time the statement started, the enclosing statement's again after it.
         void Exec(TSqlStatement st)
         {
             int mark = held.Count;
+            var enclosing = statementTime;
+            statementTime = DateTime.Now;
             try
             {
                 ExecStatement(st);
             }
             finally
             {
+                statementTime = enclosing;
                 for (int i = held.Count - 1; i >= mark; i--)
                 {
                     held[i]();

@@ -77,6 +77,7 @@ namespace SqlServerStandIn
         int nextVarId;
         bool beginPending;
         object identity;
+        DateTime statementTime = DateTime.Now;
 
         public readonly int Spid = System.Threading.Interlocked.Increment(ref lastSpid);
         public readonly string Login;
@@ -91,7 +92,7 @@ namespace SqlServerStandIn
             Login = login;
             conn = new SqliteConnection("Pooling=False;Data Source=:memory:");
             conn.Open();
-            Functions.Register(conn);
+            Functions.Register(conn, () => statementTime);
             conn.CreateFunction("udf", (object[] a) => CallScalar(a), false);
             db = conn.Handle;
             raw.sqlite3_busy_timeout(db, 30000);
