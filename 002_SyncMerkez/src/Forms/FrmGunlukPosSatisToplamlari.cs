@@ -187,7 +187,7 @@ ORDER BY GST.depo_adi, GST.tarih";
                     tarih1 = dtpBaslangicTarihi.Value.Date;
                 }
                 // The end bound is the last datetime tick before the next midnight (.999 would round
-                // up to it), so BETWEEN takes in rows timed later on the chosen last day. For example,
+                // up to midnight), so BETWEEN takes in rows timed later on the chosen last day. For example,
                 // day D becomes D 23:59:59.997. With "Tüm Tarihler" checked, the last day is the server's today.
                 tarih2 = chbTumTarihler.Checked ? Classes.SqlHelper.GetServerToday(true).Date.AddDays(1).AddMilliseconds(-3) : dtpBitisTarihi.Value.Date.AddDays(1).AddMilliseconds(-3);
 
