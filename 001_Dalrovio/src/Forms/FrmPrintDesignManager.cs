@@ -26,6 +26,7 @@ namespace Dalrovio.Forms
         private bool isLoading = false;
         private bool isDirty = false;
         private bool isSaving = false;
+        private bool isReselecting = false;
         private string originalBelgeTipi = string.Empty;
         private string originalDesignName = string.Empty;
         private PrintParameters initialParameters = new PrintParameters();
@@ -40,13 +41,11 @@ namespace Dalrovio.Forms
             if (designConnection == null)
             {
                 MessageBox.Show("DalrovioMain.Conn set edilmedi. Lütfen SqlConnection atayın.", "Bağlantı Hatası", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                Close();
                 return;
             }
             if (dataConnection == null)
             {
                 MessageBox.Show("DalrovioMain.ErpConn set edilmedi. Lütfen ERP SqlConnection atayın.", "Bağlantı Hatası", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                Close();
                 return;
             }
 
@@ -77,6 +76,13 @@ namespace Dalrovio.Forms
 
         private void FrmPrintDesignManager_Load(object sender, EventArgs e)
         {
+            // A missing connection left the form without a repository; it closes once shown.
+            if (repository == null)
+            {
+                Close();
+                return;
+            }
+
             // Parameters go into the controls before listing, so they are in place before anything
             // can run a query.
             ApplyInitialParameters();
@@ -126,13 +132,26 @@ namespace Dalrovio.Forms
 
         private void dgvDesigns_SelectionChanged(object sender, EventArgs e)
         {
+            if (isReselecting) return;
             if (dgvDesigns.CurrentRow?.DataBoundItem is PrintDesign design)
             {
                 // On Cancel the grid is moved back to the design being edited so the unsaved text
-                // stays on screen.
+                // stays on screen. The move is posted, because the grid does not allow changing
+                // the current cell from inside this event.
                 if (!CheckDirtyBeforeSwitch())
                 {
-                    ReselectCurrentDesign();
+                    BeginInvoke(new Action(() =>
+                    {
+                        isReselecting = true;
+                        try
+                        {
+                            ReselectCurrentDesign();
+                        }
+                        finally
+                        {
+                            isReselecting = false;
+                        }
+                    }));
                     return;
                 }
                 FillDetail(design);
@@ -678,7 +697,15 @@ namespace Dalrovio.Forms
             }
             if (result == DialogResult.Yes)
             {
-                SaveCurrentDesign(designOverride: null, reload: true, showInfo: false);
+                try
+                {
+                    SaveCurrentDesign(designOverride: null, reload: true, showInfo: false);
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show("Tasarım kaydedilemedi: " + ex.Message, "Hata", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return false;
+                }
             }
             else
             {
@@ -713,7 +740,15 @@ namespace Dalrovio.Forms
 
             // The new key is written before the old one is removed, so a failed save leaves the
             // original row in place.
-            repository.Save(design, chkDefault.Checked);
+            try
+            {
+                repository.Save(design, chkDefault.Checked);
+            }
+            catch
+            {
+                isSaving = false;
+                throw;
+            }
 
             if (currentDesign != null)
             {
@@ -735,18 +770,26 @@ namespace Dalrovio.Forms
                 }
             }
 
-            // Updated before the reload so ReselectCurrentDesign finds the saved design and a
-            // later rename is measured from this key.
+            // Updated before the reload so a later rename is measured from this key.
             currentDesign = design;
             originalBelgeTipi = design.BelgeTipi;
             originalDesignName = design.DesignName;
 
             if (reload)
             {
-                LoadDesigns();
-                // LoadDesigns leaves row 0 selected. This moves the selection back to the saved
-                // design.
-                ReselectCurrentDesign();
+                try
+                {
+                    LoadDesigns();
+                    // LoadDesigns leaves row 0 selected and current. This restores the saved
+                    // design and moves the selection back to it.
+                    currentDesign = design;
+                    ReselectCurrentDesign();
+                }
+                catch
+                {
+                    isSaving = false;
+                    throw;
+                }
             }
 
             isDirty = false;
