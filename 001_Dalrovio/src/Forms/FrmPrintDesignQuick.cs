@@ -42,7 +42,6 @@ namespace Dalrovio.Forms
                     "Bağlantı Hatası",
                     MessageBoxButtons.OK,
                     MessageBoxIcon.Error);
-                Close();
                 return;
             }
 
@@ -53,7 +52,6 @@ namespace Dalrovio.Forms
                     "Bağlantı Hatası",
                     MessageBoxButtons.OK,
                     MessageBoxIcon.Error);
-                Close();
                 return;
             }
 
@@ -87,6 +85,13 @@ namespace Dalrovio.Forms
         /// </summary>
         private void FrmPrintDesignQuick_Load(object sender, EventArgs e)
         {
+            // A missing connection left the form without a repository; it closes once shown.
+            if (repository == null)
+            {
+                Close();
+                return;
+            }
+
             if (!string.IsNullOrWhiteSpace(txtBelgeTipi.Text))
             {
                 LoadDesigns();
@@ -133,6 +138,7 @@ namespace Dalrovio.Forms
 
                 if (defaultIndex >= 0)
                 {
+                    dgvDesigns.CurrentCell = dgvDesigns.Rows[defaultIndex].Cells[0];
                     dgvDesigns.ClearSelection();
                     dgvDesigns.Rows[defaultIndex].Selected = true;
                 }
