@@ -133,6 +133,7 @@ namespace Dalrovio.Forms
 
                 if (col.Width > 250)
                 {
+                    col.AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
                     col.Width = 250;
                 }
             }
