@@ -15,9 +15,9 @@ namespace SyncMerkez.Classes
         internal static void DataGridViewToExcel(DataGridView dataGridView, string xlsDosyaYolu,bool kenarliklar,bool arkaPlanRengi,bool autoFit)
         {
 
-            // Counts are cast to short, so a grid with more than 32767 rows or columns wraps to a
+            // The column count is cast to short, so a grid with more than 32767 columns wraps to a
             // negative count and its loops write nothing.
-            short satirSayisi = (short)dataGridView.RowCount;
+            int satirSayisi = dataGridView.RowCount;
             short kolonSayisi = (short)dataGridView.ColumnCount;
 
             Excel.Application xlApp = null;
@@ -41,7 +41,7 @@ namespace SyncMerkez.Classes
                         ExcelDrawBorders(range.Borders, Color.Black);
                     }
                 }
-                for (short s = 0; s < satirSayisi; s++)
+                for (int s = 0; s < satirSayisi; s++)
                 {
                     for (short k = 0; k < kolonSayisi; k++)
                     {
