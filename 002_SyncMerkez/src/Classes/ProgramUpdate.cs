@@ -200,7 +200,7 @@ try {{
                 New-Item -ItemType Directory -Path $targetDir -Force | Out-Null
             }}
             
-            Copy-Item $_.FullName -Destination $targetPath -Force
+            Copy-Item $_.FullName -Destination $targetPath -Force -ErrorAction Stop
         }}
     }}
     
