@@ -21,6 +21,15 @@ namespace SyncMerkez.Forms
             // before the rules are reapplied.
             ModulYonetimi.DegerleriAyarla("FFFF");
 
+            // Every page and group starts visible again on each pass, so items hidden on an
+            // earlier pass are re-evaluated against the current rights.
+            foreach (DevExpress.XtraBars.Ribbon.RibbonPage rpResetPage in ribbon.Pages)
+            {
+                rpResetPage.Visible = true;
+                foreach (DevExpress.XtraBars.Ribbon.RibbonPageGroup rpResetGroup in rpResetPage.Groups)
+                    rpResetGroup.Visible = true;
+            }
+
             // Most pages and buttons need three things at once: a licensed module, settings-only
             // mode off, and the matching user right. Any one being false hides the item.
             rpSubeIslemleri.Visible = ModulYonetimi.SubeIslemleri && !Classes.Ayarlar.SadeceAyarlariGoster && Classes.KullaniciYetkileri.SubeTakipRaporlari;
@@ -97,8 +106,8 @@ namespace SyncMerkez.Forms
                                 if (bLink.Item.Visibility == BarItemVisibility.Always)
                                     groupItemCount++;
                             }
-                            // A group that had no visible button is hidden here. A group that was
-                            // hidden before this pass is never shown again by this loop.
+                            // A group that had no visible button is hidden here. Groups were made
+                            // visible at the start of this method, so each is re-evaluated here.
                             rpGroup.Visible = groupItemCount > 0;
                             // A page's total is the sum of its visible groups only. For example,
                             // groups with 0 and 3 visible buttons give 3, so the page stays, while
