@@ -531,7 +531,7 @@ namespace SyncMerkez.Forms
                             SqlHelper.SyncConn.AddParameters(0, "@YazdirmaParametreID", id);
                             SqlHelper.SyncConn.ExecuteNonQuery(System.Data.CommandType.Text, SqlSetSubeSynced);
                         }
-                        catch (FileNotFoundException)
+                        catch (Exception ex) when (ex is FileNotFoundException || ex is DirectoryNotFoundException || ex is ArgumentException)
                         {
                             fileNotFound = true;
                             CommonHelper.WriteLog("btnTasarimlariYukle()", string.Format("Taslak dosyası bulunamadı : {0}", taslakDosyaYolu));
@@ -543,10 +543,10 @@ namespace SyncMerkez.Forms
                     if (fileNotFound)
                         System.Windows.Forms.MessageBox.Show("Bulunamayan taslak dosyası var. Lütfen taslak dosyanızı kontrol ediniz.", "Uyarı", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
                     System.Windows.Forms.MessageBox.Show("Taslak dosyaları veritabanına yüklenemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    throw;
+                    CommonHelper.WriteLog("btnTasarimlariYukle()", ex.ToString());
                 }
             }
             else if (result == DialogResult.No)
