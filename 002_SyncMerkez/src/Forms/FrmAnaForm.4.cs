@@ -34,7 +34,7 @@ namespace SyncMerkez.Forms
                         {
                             int evrakYazdirmaParametreID = Convert.ToInt32(dr["EvrakYazdirmaParametreID"]);
                             dosyaYolu = Convert.ToString(dr["TaslakDosyaYolu"]);
-                            // Only FileNotFoundException is handled per row, so that row is
+                            // A missing file, folder or path is handled per row, so that row is
                             // skipped and the loop goes on; any other read or database error
                             // leaves the loop and reaches the outer catch.
                             var file = File.ReadAllBytes(dosyaYolu);
@@ -48,7 +48,7 @@ namespace SyncMerkez.Forms
                             SqlHelper.SyncConn.AddParameters(1, "@Taslak", file);
                             SqlHelper.SyncConn.ExecuteNonQuery(CommandType.Text, strQueryUpdate);
                         }
-                        catch (FileNotFoundException)
+                        catch (Exception ex) when (ex is FileNotFoundException || ex is DirectoryNotFoundException || ex is ArgumentException)
                         {
                             dosyaBulunamadi = true;
                             CommonHelper.WriteLog("btnTasarimlariYukle()", string.Format("Taslak dosyası bulunamadı : {0}", dosyaYolu));
@@ -61,12 +61,12 @@ namespace SyncMerkez.Forms
                     if (dosyaBulunamadi)
                         MessageBox.Show("Bulunamayan evrak taslak dosyası var. Lütfen evrak taslak dosyanızı kontrol ediniz.", "Uyarı", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
                     MessageBox.Show("Taslak evrak dosyaları veritabanına yüklenemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    // Rethrowing after the dialog passes the exception on to the event dispatcher,
-                    // so the user sees the error message and then an unhandled exception.
-                    throw;
+                    // The exception is logged after the dialog and not passed on to the event
+                    // dispatcher, so the user sees only the error message.
+                    CommonHelper.WriteLog("btnTasarimlariYukle()", ex.ToString());
                 }
             }
             else if (dlg == DialogResult.No)
