@@ -164,7 +164,12 @@ namespace SyncMerkez.Forms
             // The ERP connection string depends on the chosen database code, so it must be built
             // before the open attempt and before any UzakMikroConn command below.
             Ayarlar.InitializeUzakMikroConnStr(Ayarlar.VeritabaniKodu);
-            if (!SqlHelper.OpenUzakMikroConn()) Application.Exit();
+            if (!SqlHelper.OpenUzakMikroConn())
+            {
+                Application.Exit();
+                this.Load += (s, e) => this.Close();
+                return;
+            }
 
             // Updates run before the report objects are installed, so those objects can rely on
             // the schema the updates create. A failure here is logged and rethrown, so the form is
