@@ -344,13 +344,29 @@ namespace SyncMerkez.Forms
 
         private void ToplamlariOlustur(int baslangicIndex, int bitisIndex, int toplamIndex)
         {
+            // The last six rows are sales, customer count, average and three percentages. The
+            // average is weighted by customer count and the percentages by sales.
+            int satisSatiri = dgvOdemeToplamlari.Rows.Count - 6;
+            int musteriSatiri = satisSatiri + 1;
             for (int i = 0; i < dgvOdemeToplamlari.Rows.Count; i++)
             {
                 double toplam = 0;
+                double agirlikToplam = 0;
+                int agirlikSatiri = (i == musteriSatiri + 1 ? musteriSatiri : satisSatiri);
                 for (int kolonNo = baslangicIndex; kolonNo <= bitisIndex; kolonNo++)
                 {
-                    toplam += Convert.ToDouble(dgvOdemeToplamlari[kolonNo, i].Value);
+                    double deger = Convert.ToDouble(dgvOdemeToplamlari[kolonNo, i].Value);
+                    if (i > musteriSatiri)
+                    {
+                        double agirlik = Convert.ToDouble(dgvOdemeToplamlari[kolonNo, agirlikSatiri].Value);
+                        toplam += deger * agirlik;
+                        agirlikToplam += agirlik;
+                    }
+                    else
+                        toplam += deger;
                 }
+                if (i > musteriSatiri)
+                    toplam = (agirlikToplam == 0 ? 0 : toplam / agirlikToplam);
                 dgvOdemeToplamlari[toplamIndex, i].Value = toplam;
             }
         }
