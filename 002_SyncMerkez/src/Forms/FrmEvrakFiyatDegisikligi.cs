@@ -116,6 +116,12 @@ namespace SyncMerkez.Forms
                             }
                             else
                             {
+                                // A price shown in the other tax mode is stored in the list's own mode.
+                                if (rgKDVDurumu.SelectedIndex != (vergiDahil ? 1 : 0))
+                                {
+                                    double VergiCarpani = 1 + Convert.ToDouble(gvDetaylar.GetRowCellValue(rowHandle, "VergiYuzdesi")) / 100;
+                                    YeniFiyati = vergiDahil ? YeniFiyati * VergiCarpani : YeniFiyati / VergiCarpani;
+                                }
                                 // Updates an existing entry for this stock, list and warehouse, or
                                 // adds one if none exists.
                                 if (SqlHelper.SatisFiyatiMevcut(StokKodu, satisFiyatListeSiraNo, DepoNo))
@@ -178,6 +184,7 @@ namespace SyncMerkez.Forms
                                              "       EskiFiyati-GirisFiyati Kar,\r\n" +
                                              "       (EskiFiyati-GirisFiyati)*EvrakMiktari KarTutari,\r\n" +
                                              "       CASE WHEN GirisFiyati=0 THEN 0 ELSE ((EskiFiyati-GirisFiyati)/GirisFiyati)*100 END KarOrani,\r\n" +
+                                             "       VergiYuzdesi,\r\n" +
                                              "       0 Degisiklik \r\n FROM \r\n(\r\n" +
                                              "       SELECT MIN(sth_satirno) SatirNo,\r\n" +
                                              "       sto_kod StokKodu,\r\n" +
@@ -252,6 +259,11 @@ namespace SyncMerkez.Forms
         private void cmbSatisFiyati_EditValueChanged(object sender, EventArgs e)
         {
             DataRowView drv = cmbSatisFiyati.Properties.GetDataSourceRowByKeyValue(cmbSatisFiyati.EditValue) as DataRowView;
+            if (drv == null)
+            {
+                ListeyiTemizle();
+                return;
+            }
             satisFiyatListeSiraNo = Convert.ToInt32(drv["SiraNo"]);
             vergiDahil = Convert.ToBoolean(drv["KDVDahil"]);
             // The display tax mode follows the chosen list, so EskiFiyati is shown unconverted
