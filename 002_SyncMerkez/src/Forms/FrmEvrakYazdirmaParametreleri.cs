@@ -239,6 +239,8 @@ namespace SyncMerkez.Forms
                 {
                     string sqlEvrakYazdirmaParametre = @"INSERT INTO EVRAK_YAZDIRMA_PARAMETRELERI(Aciklama,IslemTipi,TaslakDosyaYolu,Taslak,Durum) 
                                      VALUES(@Aciklama,@IslemTipi,@TaslakDosyaYolu,@Taslak,@Durum)";
+                    //taslak
+                    array = File.ReadAllBytes(txtDosyaYolu.Text);
                     SqlHelper.SyncConn.CreateParameters(5);
                     SqlHelper.SyncConn.AddParameters(0, "@Aciklama", txtAciklama.Text);
                     SqlHelper.SyncConn.AddParameters(1, "@IslemTipi", cmbIslemTipi.EditValue);
@@ -346,6 +348,8 @@ namespace SyncMerkez.Forms
                                            Durum = @Durum
                                      WHERE EvrakYazdirmaParametreID = @EvrakYazdirmaParametreID";
 
+                    //taslak
+                    array = File.ReadAllBytes(txtDosyaYolu.Text);
                     SqlHelper.SyncConn.CreateParameters(6);
                     SqlHelper.SyncConn.AddParameters(0, "@EvrakYazdirmaParametreID", _EvrakYazdirmaParametreID);
                     SqlHelper.SyncConn.AddParameters(1, "@Aciklama", txtAciklama.Text);
