@@ -6,7 +6,7 @@ namespace DevExpress.Data
 {
     public enum ColumnSortOrder { None, Ascending }
 
-    public enum SummaryItemType { Sum, Count, Custom }
+    public enum SummaryItemType { Sum, Count, Custom, Average }
 
     public enum CustomSummaryProcess { Start, Calculate, Finalize }
 

@@ -469,13 +469,16 @@ namespace DevExpress.XtraGrid.Views.Grid
                 case SummaryItemType.Count:
                     return to - from;
                 case SummaryItemType.Sum:
+                case SummaryItemType.Average:
                     decimal sum = 0;
+                    int count = 0;
                     for (int h = from; h < to; h++)
                     {
                         var v = GetRowCellValue(h, field);
-                        if (v != null && v != DBNull.Value) sum += Convert.ToDecimal(v);
+                        if (v != null && v != DBNull.Value) { sum += Convert.ToDecimal(v); count++; }
                     }
-                    return sum;
+                    if (item.SummaryType == SummaryItemType.Sum) return sum;
+                    return count == 0 ? (object)null : sum / count;
                 case SummaryItemType.Custom:
                     var e = new CustomSummaryEventArgs(item, isGroup) { SummaryProcess = CustomSummaryProcess.Start, RowHandle = GridControl.InvalidRowHandle };
                     CustomSummaryCalculate?.Invoke(this, e);
