@@ -59,13 +59,13 @@ namespace SyncMerkez.Forms
             this.pnlSecim.Dock = System.Windows.Forms.DockStyle.Top;
             this.pnlSecim.Location = new System.Drawing.Point(0, 0);
             this.pnlSecim.Name = "pnlSecim";
-            this.pnlSecim.Size = new System.Drawing.Size(984, 40);
+            this.pnlSecim.Size = new System.Drawing.Size(984, 62);
             this.pnlSecim.TabIndex = 0;
             // 
             // chbOncekiAyToplamlari
             // 
             this.chbOncekiAyToplamlari.AutoSize = true;
-            this.chbOncekiAyToplamlari.Location = new System.Drawing.Point(605, 14);
+            this.chbOncekiAyToplamlari.Location = new System.Drawing.Point(279, 38);
             this.chbOncekiAyToplamlari.Name = "chbOncekiAyToplamlari";
             this.chbOncekiAyToplamlari.Size = new System.Drawing.Size(187, 18);
             this.chbOncekiAyToplamlari.TabIndex = 6;
