@@ -84,7 +84,7 @@ FROM (
     -- Satışlar
     (
         SELECT ISNULL(D.dep_adi, 'TANIMSIZ') AS depo_adi,
-               CHH.cha_belge_tarih AS tarih,
+               DATEADD(day, DATEDIFF(day, 0, CHH.cha_belge_tarih), 0) AS tarih,
                CHH.cha_aratoplam AS ara_toplam,
                (CHH.cha_vergi1+CHH.cha_vergi2+CHH.cha_vergi3+CHH.cha_vergi4+CHH.cha_vergi5+
                 CHH.cha_vergi6+CHH.cha_vergi7+CHH.cha_vergi8+CHH.cha_vergi9+CHH.cha_vergi10) AS kdv_toplami,
@@ -107,7 +107,7 @@ FROM (
     -- İadeler
     (
         SELECT ISNULL(D.dep_adi, 'TANIMSIZ') AS depo_adi,
-               CHH.cha_belge_tarih AS tarih,
+               DATEADD(day, DATEDIFF(day, 0, CHH.cha_belge_tarih), 0) AS tarih,
                -1 * CHH.cha_aratoplam AS ara_toplam,
                -1 * (CHH.cha_vergi1+CHH.cha_vergi2+CHH.cha_vergi3+CHH.cha_vergi4+CHH.cha_vergi5+
                      CHH.cha_vergi6+CHH.cha_vergi7+CHH.cha_vergi8+CHH.cha_vergi9+CHH.cha_vergi10) AS kdv_toplami,
@@ -238,8 +238,7 @@ ORDER BY GST.depo_adi, GST.tarih";
                     else if (column.Name == "Tarih")
                     {
                         column.HeaderText = "Tarih";
-                        // Only the date part is shown, so rows that differ by time of day look
-                        // alike here.
+                        // Only the date part is shown.
                         column.DefaultCellStyle.Format = "dd.MM.yyyy";
                         column.Width = 100;
                     }
