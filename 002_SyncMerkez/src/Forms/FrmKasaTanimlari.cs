@@ -75,10 +75,19 @@ namespace SyncMerkez.Forms
 
             // The button's Tag is the mode flag; kasaID is only set by clicking a row, which also
             // switches Tag to "UPDATE".
-            if (btnKaydet.Tag.ToString() == "UPDATE")
-                SqlHelper.KasaGuncelle(kasaID, subeID, txtKasaNumarasi.IntValue, kasaModeli);
-            else
-                SqlHelper.KasaEkle(subeID, txtKasaNumarasi.IntValue, kasaModeli);
+            try
+            {
+                if (btnKaydet.Tag.ToString() == "UPDATE")
+                    SqlHelper.KasaGuncelle(kasaID, subeID, txtKasaNumarasi.IntValue, kasaModeli);
+                else
+                    SqlHelper.KasaEkle(subeID, txtKasaNumarasi.IntValue, kasaModeli);
+            }
+            catch (FormatException ex)
+            {
+                MessageBox.Show("Kasa tanımı kaydedilirken hata meydana geldi.\r\nHata: " + ex.Message,
+                                "Hata", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
 
             SubeKasalariniGetir();
             AlanlariTemizle();
@@ -119,7 +128,7 @@ namespace SyncMerkez.Forms
                 DataGridView.HitTestInfo hitTestInfo = dgvKasalar.HitTest(e.X, e.Y);
 
                 dgvKasalar.ClearSelection();
-                if (hitTestInfo.RowIndex >= 0)
+                if (sender != pnlKasaBilgisi && hitTestInfo.RowIndex >= 0)
                 {
                     dgvKasalar.Rows[hitTestInfo.RowIndex].Selected = true;
 
