@@ -243,7 +243,7 @@ namespace SyncMerkez.Forms
             int rowIndex = e.RowIndex;
             int colIndex = e.ColumnIndex;
 
-            if (rowIndex >= 0 && dgvKullaniciYetkileri.Columns[colIndex].Name == "clmYetkili")
+            if (rowIndex >= 0 && colIndex >= 0 && dgvKullaniciYetkileri.Columns[colIndex].Name == "clmYetkili")
             {
                 // Moving the current cell off the tick column and back ends the edit at once, so
                 // CellEndEdit updates the header boxes right away. This relies on clmYetkili not
