@@ -49,8 +49,15 @@ namespace SyncMerkez.Forms
             Application.DoEvents();
 
             // Reload first so the posted rows reflect the current filters and any reconciliations
-            // posted since the last listing.
+            // posted since the last listing. If the reload fails, nothing is transferred.
+            dtGonderilmeyenOdemeler = null;
             GonderilmeyenOdemeleriListele(null, null);
+
+            if (dtGonderilmeyenOdemeler == null)
+            {
+                Cursor.Current = Cursors.Default;
+                return;
+            }
 
             try
             {
@@ -73,7 +80,7 @@ namespace SyncMerkez.Forms
                                  FROM MUTABAKAT_ODEME_GIRISLERI MOG INNER JOIN ODEME_TIPLERI OT ON MOG.Fk_OdemeTipID=OT.OdemeTipID 
                                                                     INNER JOIN KASIYER_MUTABAKATLARI KM ON MOG.Fk_KasiyerMutabakatID=KM.KasiyerMutabakatID 
                                                                     INNER JOIN KASALAR K ON KM.Fk_KasaID=K.KasaID 
-                                 WHERE K.Fk_SubeID=@SubeID AND KM.Tarih=@Tarih AND KM.HasilatDekontunaYazildi=0 AND OT.HasilatDekontunaYaz=1 AND KM.RaporZX=0 
+                                 WHERE K.Fk_SubeID=@SubeID AND KM.Tarih=@Tarih AND KM.HasilatDekontunaYazildi=0 AND OT.HasilatDekontunaYaz=1 AND KM.RaporZX=0 AND OT.Fk_OdemeGrupID IN (2,3,4,5) 
                                  GROUP BY OT.KasaHesapCinsi,OT.KasaHesapKodu";
 
                 // Each row is one date and branch pair and becomes one revenue receipt.
@@ -152,22 +159,21 @@ namespace SyncMerkez.Forms
                     }
                 }
 
-                // Marks every unposted reconciliation in the selected branch and date range in a
-                // single statement. A @SubeID of -1 means all branches, matching the combo's first
-                // item.
+                // Marks the unposted reconciliations of each listed branch and date, with the same
+                // RaporZX filter as the listing, so rows missing from the listing stay unposted.
                 sql = @"UPDATE KASIYER_MUTABAKATLARI 
                           SET HasilatDekontunaYazildi=1 
-                          WHERE (@SubeID=-1 OR Fk_KasaID IN (SELECT KasaID FROM KASALAR WHERE Fk_SubeID=@SubeID)) AND 
-                                (HasilatDekontunaYazildi=0) AND (Tarih BETWEEN @BaslangicTarihi AND @BitisTarihi)";
+                          WHERE Fk_KasaID IN (SELECT KasaID FROM KASALAR WHERE Fk_SubeID=@SubeID) AND 
+                                (HasilatDekontunaYazildi=0) AND (RaporZX=0) AND (Tarih=@Tarih)";
 
-                SqlHelper.SyncConn.CreateParameters(3);
-                SqlHelper.SyncConn.AddParameters(0, "@SubeID", Convert.ToInt32((cmbSube.SelectedItem as ListItem).Value));
-                SqlHelper.SyncConn.AddParameters(1, "@BaslangicTarihi", dtpBaslangicTarihi.Value.Date);
-                // The end date is stretched to the last second of its day so BETWEEN also matches
-                // that day's times. For example, an end date of 5 March becomes 5 March 23:59:59.
-                SqlHelper.SyncConn.AddParameters(2, "@BitisTarihi", dtpBitisTarihi.Value.Date.AddHours(23).AddMinutes(59).AddSeconds(59));
+                foreach (DataRow drOdeme in dtGonderilmeyenOdemeler.Rows)
+                {
+                    SqlHelper.SyncConn.CreateParameters(2);
+                    SqlHelper.SyncConn.AddParameters(0, "@SubeID", Convert.ToInt32(drOdeme["SubeID"]));
+                    SqlHelper.SyncConn.AddParameters(1, "@Tarih", Convert.ToDateTime(drOdeme["Tarih"]));
 
-                SqlHelper.SyncConn.ExecuteNonQuery(CommandType.Text, sql);
+                    SqlHelper.SyncConn.ExecuteNonQuery(CommandType.Text, sql);
+                }
 
                 //Transaction'ı kaydediyoruz
                 SqlHelper.SyncConn.CommitTransaction();
