@@ -164,7 +164,7 @@ namespace SyncMerkez.Forms
                 // A click on empty grid space clears the selection. If a row was being edited, the
                 // form goes back to insert mode.
                 dgvOdemeTipleri.ClearSelection();
-                if (hitTestInfo.RowIndex >= 0)
+                if (sender != pnlOdemeBilgisi && hitTestInfo.RowIndex >= 0)
                 {
                     dgvOdemeTipleri.Rows[hitTestInfo.RowIndex].Selected = true;
                     btnYeni.Visible = true;
@@ -186,7 +186,7 @@ namespace SyncMerkez.Forms
                     // here.
                     if (odemeTipID == 0)
                     {
-                        cmbOdemeGrubu.Items.Add(new ListItem("NAKİT", "1"));
+                        if (cmbOdemeGrubu.Items.Count <= 4) cmbOdemeGrubu.Items.Add(new ListItem("NAKİT", "1"));
                         cmbOdemeGrubu.Enabled = false;
                         ListItem.ChangeSelectedValue(cmbOdemeGrubu, 1);
                         cmbCinsi.SelectedIndex = 0;
