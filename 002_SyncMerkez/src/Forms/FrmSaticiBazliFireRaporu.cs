@@ -132,10 +132,10 @@ namespace SyncMerkez.Forms
                     case 2: //Stok İsmi
                         stokFiltresiCinsi = "sto_isim"; break;
                 }
-                // The LIKE filter is always added. When "Tüm Stok Kartları" blanks the text, "ile
-                // başlar" turns it into "%", which lets every code through, but "değerine eşittir"
-                // leaves it empty and then nothing matches.
-                anaKriterler += string.Format(" AND {0} LIKE @StokAramaMetni", stokFiltresiCinsi);
+                // The LIKE filter is added only when "Tüm Stok Kartları" is not checked; when it
+                // is checked, every stock card is let through whatever the match mode or field.
+                if (!chbTumStokKartlari.Checked)
+                    anaKriterler += string.Format(" AND {0} LIKE @StokAramaMetni", stokFiltresiCinsi);
                 string stokFiltresiMetni = txtAramaMetni.Text.Trim();
                 // Case 3 ("değerine eşittir") adds no wildcard, so LIKE works as an exact match. A
                 // % or _ typed by the user still acts as a wildcard.
