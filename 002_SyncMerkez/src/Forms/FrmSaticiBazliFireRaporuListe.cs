@@ -133,6 +133,7 @@ namespace SyncMerkez.Forms
         private void btnTümünüAc_Click(object sender, EventArgs e)
         {
             gvRapor.ExpandAllGroups();
+            allCollapsed = false;
         }
 
         private void btnTumunuKapat_Click(object sender, EventArgs e)
