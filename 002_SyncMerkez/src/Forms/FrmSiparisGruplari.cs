@@ -134,7 +134,7 @@ public class FrmSiparisGruplari : Form
             dgvSiparisGruplari.ClearSelection();
             // A click that hits no row, or a click on the top panel (which shares this handler),
             // clears the selection and leaves update mode.
-            if (hitTestInfo.RowIndex < 0)
+            if (sender == pnlGrupBilgisi || hitTestInfo.RowIndex < 0)
             {
                 if (btnKaydet.Tag.ToString() == "UPDATE")
                 {
