@@ -221,7 +221,7 @@ namespace SyncMerkez.Forms
                 // selected.
                 dgvSiparisStoklari.ClearSelection();
 
-                if (hitInfo.RowIndex >= 0)
+                if (sender != pnlStokBilgisi && hitInfo.RowIndex >= 0)
                 {
                     dgvSiparisStoklari.Rows[hitInfo.RowIndex].Selected = true;
                     
