@@ -21,6 +21,8 @@ namespace SyncMerkez.Forms
 
             Cursor.Current = Cursors.WaitCursor;
             timerCalisiyor = true;
+            try
+            {
             dgvSonIslemTarihleri.Rows.Clear();
 
             // This is read once per pass and compared against every branch. It also fills the
@@ -101,8 +103,12 @@ namespace SyncMerkez.Forms
 
                 Application.DoEvents();
             }
-            Cursor.Current = Cursors.Default;
-            timerCalisiyor = false;
+            }
+            finally
+            {
+                Cursor.Current = Cursors.Default;
+                timerCalisiyor = false;
+            }
         }
 
         private void FrmSonGuncellemelerRaporu_Shown(object sender, EventArgs e)
