@@ -52,8 +52,9 @@ namespace SyncMerkez.Forms
 
                 dgvCariHareketleri.DataSource = SqlHelper.UzakMikroConn.ExecuteDataSet(CommandType.Text, Sql).Tables[0];
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
     }
