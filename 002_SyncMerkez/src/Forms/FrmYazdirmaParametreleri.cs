@@ -95,7 +95,7 @@ namespace SyncMerkez.Forms
             IDataReader dr = null;
             try
             {
-                string sql = @"Select YazdirmaParametreID,Aciklama,BarkodTipi,TaslakDosyaYolu,Durum From YAZDIRMA_PARAMETRELERI 
+                string sql = @"Select YazdirmaParametreID,Aciklama,BarkodTipi,TaslakDosyaYolu,Taslak,Durum From YAZDIRMA_PARAMETRELERI 
                                  Where YazdirmaParametreID=@YazdirmaParametreID";
 
                 SqlHelper.SyncConn.CreateParameters(1);
@@ -116,6 +116,7 @@ namespace SyncMerkez.Forms
                     }
                     catch (Exception ex)
                     {
+                        array = dr["Taslak"] as byte[];
                         XtraMessageBox.Show("Taslak dosyası çekilirken hata meydana geldi. Lütfen taslak dosyanızı kontrol ediniz. Hata: " + ex.Message, "Hata", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                     string uzanti = System.IO.Path.GetExtension(txtDosyaYolu.Text);
@@ -173,6 +174,7 @@ namespace SyncMerkez.Forms
                 }
                 try
                 {
+                    array = File.ReadAllBytes(txtDosyaYolu.Text);
                     string sql = @"Insert into YAZDIRMA_PARAMETRELERI(Aciklama,BarkodTipi,TaslakDosyaYolu,Taslak,Durum) 
                        Values(@Aciklama,@BarkodTipi,@TaslakDosyaYolu,@Taslak,@Durum)";
                     SqlHelper.SyncConn.CreateParameters(5);
