@@ -387,7 +387,7 @@ public class FrmTopluFiyatDegisikligi : Form
 			string text = DepoFiyatAlanlariniOlustur();
 			// Price lists are numbered 1 to 5. The number is stored so that saving writes to the
 			// list that was loaded, even if the combo box changes before saving.
-			seciliListeSiraNo = cmbSatisFiyati.SelectedIndex + 1;
+			int listeSiraNo = cmbSatisFiyati.SelectedIndex + 1;
 			// The last purchase unit cost is (amount − six discounts + tax) / quantity of the
 			// latest matching purchase movement, or 0 if there is none. For example, amount 100,
 			// discounts 10, tax 18 and quantity 2 give 54.
@@ -395,9 +395,10 @@ public class FrmTopluFiyatDegisikligi : Form
 			// Two slots are created here, and AddParameters fills them by index 0 and 1.
 			SqlHelper.UzakMikroConn.CreateParameters(2);
 			SqlHelper.UzakMikroConn.AddParameters(0, "@GrupKodu", (object)(cmbGrup.SelectedItem as ListItem).Value.ToString());
-			SqlHelper.UzakMikroConn.AddParameters(1, "@FiyatListeSiraNo", (object)seciliListeSiraNo);
+			SqlHelper.UzakMikroConn.AddParameters(1, "@FiyatListeSiraNo", (object)listeSiraNo);
 			DataTable dataTable = SqlHelper.UzakMikroConn.ExecuteDataSet(CommandType.Text, cmdText).Tables[0];
 			dgvFiyatlar.DataSource = dataTable;
+			seciliListeSiraNo = listeSiraNo;
 			if (dataTable == null || dataTable.Rows.Count == 0)
 			{
 				MessageBox.Show("Girilen kriterle eşleşen stok kartı bulunamadı.", "Uyarı", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -451,7 +452,7 @@ public class FrmTopluFiyatDegisikligi : Form
 		FrmDepoSecimi frmDepoSecimi = new FrmDepoSecimi(genelDepoGoruntule: true, "Uygula");
 		frmDepoSecimi.ShowDialog();
 		int seciliDepoNo = frmDepoSecimi.SeciliDepoNo;
-		if (seciliDepoNo >= 0)
+		if (seciliDepoNo >= 0 && dgvFiyatlar.Columns.Contains($"clmDepo{seciliDepoNo.ToString().PadLeft(3, '0')}"))
 		{
 			Cursor.Current = Cursors.WaitCursor;
 			// Save is disabled while DoEvents lets the UI repaint, so it cannot run halfway
