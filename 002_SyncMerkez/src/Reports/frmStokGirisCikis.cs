@@ -87,7 +87,7 @@ namespace SyncMerkez.Reports
                 WHEN (sth_tip=1) OR ((sth_tip=2) AND (sth_cikis_depo_no=@DepoNo)) THEN (-1) * sth_miktar
                 ELSE 0 END),2) AS Miktar
                 FROM STOK_HAREKETLERI WITH (NOLOCK)
-                WHERE (sth_giris_depo_no=@DepoNo OR sth_cikis_depo_no= @DepoNo) AND sth_tarih<@Tarih1
+                WHERE (@DepoNo=0 OR sth_giris_depo_no=@DepoNo OR sth_cikis_depo_no= @DepoNo) AND sth_tarih<@Tarih1
                 GROUP BY sth_stok_kod) DEVIR ON S.sto_kod = DEVIR.sth_stok_kod 
 
                 ---- donem ici girisler ----
@@ -99,7 +99,7 @@ namespace SyncMerkez.Reports
                 ELSE 0
                 END),2) AS Miktar
                 FROM STOK_HAREKETLERI WITH (NOLOCK)
-                WHERE (sth_giris_depo_no=@DepoNo OR sth_cikis_depo_no= @DepoNo) AND sth_tarih>=@Tarih1 AND sth_tarih<=@Tarih2
+                WHERE (@DepoNo=0 OR sth_giris_depo_no=@DepoNo OR sth_cikis_depo_no= @DepoNo) AND sth_tarih>=@Tarih1 AND sth_tarih<=@Tarih2
                 GROUP BY sth_stok_kod) DIGiris ON S.sto_kod = DIGiris.sth_stok_kod
 
                 ---- donem ici cikislar ----
@@ -110,18 +110,18 @@ namespace SyncMerkez.Reports
                 WHEN (sth_tip=1) OR ((sth_tip=2) AND (sth_cikis_depo_no=@DepoNo)) THEN (-1) * sth_miktar
                 ELSE 0
                 END),2) AS Miktar,
-                ROUND(sum(CASE WHEN (sth_tip=1 OR (sth_tip=0 AND sth_normal_iade=1)) AND NOT sth_fat_uid IS NULL THEN
+                ROUND(sum(CASE WHEN ((sth_tip=1 AND sth_normal_iade=0) OR (sth_tip=0 AND sth_normal_iade=1)) AND NOT sth_fat_uid IS NULL THEN
                 dbo.fn_StokHareketNetDeger(sth_tutar,sth_iskonto1,sth_iskonto2,sth_iskonto3,sth_iskonto4,sth_iskonto5,sth_iskonto6, sth_masraf1,sth_masraf2,sth_masraf3,sth_masraf4,sth_otvtutari,sth_oivtutari,sth_tip,0,sth_har_doviz_kuru,sth_alt_doviz_kuru,sth_stok_doviz_kuru) *
                 Case When sth_normal_iade=1 then -1.0 else 1.0 end
                 ELSE 0 END ),2) AS Tutar,
-                ROUND(sum(CASE WHEN (sth_tip=1 OR (sth_tip=0 AND sth_normal_iade=1))  AND NOT sth_fat_uid IS NULL THEN
+                ROUND(sum(CASE WHEN ((sth_tip=1 AND sth_normal_iade=0) OR (sth_tip=0 AND sth_normal_iade=1))  AND NOT sth_fat_uid IS NULL THEN
                 sth_vergi * Case When sth_normal_iade=1 then -1.0 else 1.0 end
                 ELSE 0 END ),2) AS Vergi,
-                ROUND(sum(CASE WHEN (sth_tip=1 OR (sth_tip=0 AND sth_normal_iade=1))  AND NOT sth_fat_uid IS NULL THEN
+                ROUND(sum(CASE WHEN ((sth_tip=1 AND sth_normal_iade=0) OR (sth_tip=0 AND sth_normal_iade=1))  AND NOT sth_fat_uid IS NULL THEN
                 sth_miktar * Case When sth_normal_iade=1 then -1.0 else 1.0 end
                 ELSE 0 END ),2) AS SatisMiktar
                 FROM STOK_HAREKETLERI WITH (NOLOCK)
-                WHERE (sth_giris_depo_no=@DepoNo OR sth_cikis_depo_no= @DepoNo) AND sth_tarih>=@Tarih1 AND sth_tarih<=@Tarih2
+                WHERE (@DepoNo=0 OR sth_giris_depo_no=@DepoNo OR sth_cikis_depo_no= @DepoNo) AND sth_tarih>=@Tarih1 AND sth_tarih<=@Tarih2
                 GROUP BY sth_stok_kod) DICikis ON S.sto_kod = DICikis.sth_stok_kod
 
                 ---- Guncel  ----
@@ -133,7 +133,7 @@ namespace SyncMerkez.Reports
                 ELSE 0
                 END),2) AS Miktar
                 FROM STOK_HAREKETLERI WITH (NOLOCK)
-                WHERE (sth_giris_depo_no=@DepoNo OR sth_cikis_depo_no= @DepoNo) --AND sth_tarih>=@Tarih1 AND sth_tarih<=@Tarih2
+                WHERE (@DepoNo=0 OR sth_giris_depo_no=@DepoNo OR sth_cikis_depo_no= @DepoNo) --AND sth_tarih>=@Tarih1 AND sth_tarih<=@Tarih2
                 GROUP BY sth_stok_kod) GUNCEL ON S.sto_kod = GUNCEL.sth_stok_kod
 
                     WHERE S.sto_pasif_fl=0 ";
