@@ -362,15 +362,15 @@ ELSE ISNULL(SUM(sth_tutar-sth_iskonto1-sth_iskonto2-sth_iskonto3-sth_iskonto4-st
                 }
                 // Searches by stock code, barcode or name. Barcode works only because
                 // BARKOD_TANIMLARI is joined into the inner query.
-                anaKriterler += string.Format(" AND {0} LIKE @StokAramaMetni", queryAramaCinsi);
+                if (!chbTumStokKartlari.Checked)
+                    anaKriterler += string.Format(" AND {0} LIKE @StokAramaMetni", queryAramaCinsi);
                 #endregion
 
                 #region [Where text içindeki kısım]
 
                 // The wildcards are placed by the search mode: index 0 "abc%", 1 "%abc%", 2
-                // "%abc". Index 3 adds none, so LIKE compares against the text as typed. With the
-                // text empty, index 0 gives "%", which matches every stock. Ticking "Tüm Stok
-                // Kartları" relies on this by clearing the text.
+                // "%abc". Index 3 adds none, so LIKE compares against the text as typed. With "Tüm
+                // Stok Kartları" ticked the filter is left out, so every stock is let through.
                 string aramaText = txtAramaMetni.Text.Trim();
                 switch (cmbAramaSekli.SelectedIndex)
                 {
