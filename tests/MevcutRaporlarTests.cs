@@ -250,6 +250,17 @@ VALUES (@Satis, 1, 1, 1, 'T14-STK2', 2, 1403, 1403), (@Dun, 1, 1, 1, 'T14-STK2',
             dt = Tikla<DataGridView>(frm, "btnRaporla_Click", "dgvRapor");
             Assert.Equal(2, dt.Rows.Count);
             Assert.Equal(66.5, Convert.ToDouble(dt.Rows[1]["SatisToplami"]));
+
+            // A till sale later that day adds to the same day's row.
+            Calistir(@"
+INSERT INTO CARI_HESAP_HAREKETLERI (cha_Guid, cha_evrak_tip, cha_tip, cha_cinsi, cha_evrakno_seri, cha_evrakno_sira, cha_tarihi, cha_belge_tarih, cha_kod, cha_meblag, cha_aratoplam, cha_vergi1, cha_ft_iskonto1)
+VALUES (@Pos, 63, 0, 0, 'T14P', 3, @Saat, @Saat, 'T14-MUS', 10, 10, 0, 0);
+INSERT INTO STOK_HAREKETLERI (sth_tarih, sth_belge_tarih, sth_tip, sth_cins, sth_normal_iade, sth_evraktip, sth_evrakno_seri, sth_evrakno_sira, sth_stok_kod, sth_cari_kodu, sth_pos_satis, sth_miktar, sth_tutar, sth_iskonto1, sth_vergi, sth_giris_depo_no, sth_cikis_depo_no, sth_depono, sth_fat_uid)
+VALUES (@Saat, @Saat, 1, 0, 0, 1, 'T14P', 3, 'T14-STK2', 'T14-MUS', 1, 1, 10, 0, 0, 1401, 1401, 1401, @Pos);",
+                ("@Saat", Satis.AddHours(15)), ("@Pos", Guid.NewGuid()));
+            dt = Tikla<DataGridView>(frm, "btnRaporla_Click", "dgvRapor");
+            Assert.Equal(2, dt.Rows.Count);
+            Assert.Equal(76.5, Convert.ToDouble(dt.Rows[0]["SatisToplami"]));
         }
 
         [Fact]
@@ -372,6 +383,10 @@ VALUES (@Satis, 1, 1, 1, 'T14-STK2', 2, 1403, 1403), (@Dun, 1, 1, 1, 'T14-STK2',
             Assert.Equal(new[] { 15.0, 10, 1, 0.666667, 6.666667 }, Degerler(Satir(dt, "cari_kod", "T14-FRM"), "ToplamGirisMiktari", "CariGirisMiktari", "Fire", "FireDagilimi", "FireFarkiMaliyeti"));
             Assert.Equal(new[] { 5.0, 0.333333, 3.333333 }, Degerler(Satir(dt, "cari_kod", "T14-FRM2"), "CariGirisMiktari", "FireDagilimi", "FireFarkiMaliyeti"));
 
+            // "Tüm Stok Kartları" lets every stock through, also in the exact-match mode.
+            dt = SaticiBazliRaporla(FireSayimFarki.Fire, 0, Fire, tumStoklar: true);
+            Assert.Equal(6.666667, Degerler(Satir(dt, "cari_kod", "T14-FRM"), "FireFarkiMaliyeti")[0]);
+
             // Count of 15.03: 14 on the books, 9 counted; 5 missing at the last cost without VAT, 12.
             dt = SaticiBazliRaporla(FireSayimFarki.SayimFarki, 0, Sayim);
             Assert.Equal(new[] { 5.0, 3.333333, 40 }, Degerler(Satir(dt, "cari_kod", "T14-FRM"), "Fire", "FireDagilimi", "FireFarkiMaliyeti"));
@@ -384,7 +399,7 @@ VALUES (@Satis, 1, 1, 1, 'T14-STK2', 2, 1403, 1403), (@Dun, 1, 1, 1, 'T14-STK2',
             Assert.Equal("1401,", pano.Parameters[2].Value);
         }
 
-        static DataTable SaticiBazliRaporla(FireSayimFarki kontrol, int grafik, DateTime bitis)
+        static DataTable SaticiBazliRaporla(FireSayimFarki kontrol, int grafik, DateTime bitis, bool tumStoklar = false)
         {
             var frm = Ac(new FrmSaticiBazliFireRaporu(kontrol));
             Isaretle(Alan<CheckedListBoxControlExt>(frm, "clbDepo"), 1401);
@@ -392,6 +407,7 @@ VALUES (@Satis, 1, 1, 1, 'T14-STK2', 2, 1403, 1403), (@Dun, 1, 1, 1, 'T14-STK2',
             Alan<DateEdit>(frm, "dtBitisTarihi").DateTime = bitis;
             Alan<ComboBoxEdit>(frm, "cmbAramaSekli").SelectedIndex = 3;
             Alan<TextEdit>(frm, "txtAramaMetni").Text = "T14-STK1";
+            Alan<CheckEdit>(frm, "chbTumStokKartlari").Checked = tumStoklar;
             Alan<RadioGroup>(frm, "rgRaporlamaSekli").SelectedIndex = 0;
             Alan<RadioGroup>(frm, "rgSaticiBazliFire").SelectedIndex = grafik;
             frm.GetType().GetMethod("btnRaporla_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { null, EventArgs.Empty });

@@ -54,12 +54,12 @@ namespace Tests
         }
 
         /// <summary>A Z report of today on till 1 with the lira counted, 100 taken from the till and a bank payment.</summary>
-        void Mutabakat(double zRaporu, double liraGiris, double pos)
+        void Mutabakat(double zRaporu, double liraGiris, double pos, DateTime? tarih = null)
         {
             Sync(@"INSERT INTO KASIYER_MUTABAKATLARI (Fk_KasaID, Tarih, KasiyerKodu, RaporZX, ZRaporu, MusteriSayisi, LiraGirisToplami, KasadanTopluAlinan)
                    VALUES (@P0, @P1, 'T14K', 0, @P2, 40, @P3, 100);
                    INSERT INTO MUTABAKAT_ODEME_GIRISLERI (Fk_KasiyerMutabakatID, Fk_OdemeTipID, Tutar)
-                   SELECT MAX(KasiyerMutabakatID), @P4, @P5 FROM KASIYER_MUTABAKATLARI WHERE Fk_KasaID=@P0", kasaID, bugun, zRaporu, liraGiris, posTipID, pos);
+                   SELECT MAX(KasiyerMutabakatID), @P4, @P5 FROM KASIYER_MUTABAKATLARI WHERE Fk_KasaID=@P0", kasaID, tarih ?? bugun, zRaporu, liraGiris, posTipID, pos);
         }
 
         [Fact]
@@ -141,6 +141,12 @@ namespace Tests
                     new[] { "T14 POS", "BANKALAR TOPLAM", "KASALARDAN GELEN NAKİT", "TOPLAM Z RAPORLARI", "TOPLAM SATIŞ MİKTARI", "TOPLAM MÜŞTERİ SAYISI",
                             "ORTALAMA SATIŞ TUTARI", "NAKİT YÜZDE", "KREDİ YÜZDE" }.Select(gun).ToArray());
                 Assert.Equal("1000", ay("TOPLAM SATIŞ MİKTARI"));
+
+                // Another day of the month with sales of 200, half of it cash: the month's average
+                // is weighted by customers and its percentages by sales.
+                Mutabakat(200, 0, 50, bugun.Day > 1 ? bugun.AddDays(-1) : bugun.AddDays(1));
+                Cagir(frm, "btnRaporla_Click");
+                Assert.Equal(new[] { "1200", "15", "75" }, new[] { "TOPLAM SATIŞ MİKTARI", "ORTALAMA SATIŞ TUTARI", "NAKİT YÜZDE" }.Select(ay).ToArray());
             }
         }
 
