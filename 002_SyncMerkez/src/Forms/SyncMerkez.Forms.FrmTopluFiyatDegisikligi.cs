@@ -80,53 +80,53 @@ public class FrmTopluFiyatDegisikligi : Form
 	/// </summary>
 	private string DepoFiyatAlanlariniOlustur()
 	{
-		string text = string.Empty;
+		string depoFiyatAlanlari = string.Empty;
 		foreach (int depoNumara in depoNumaralari)
 		{
-			text += $"\r\n(SELECT sfiyat_fiyati FROM STOK_SATIS_FIYAT_LISTELERI WHERE sfiyat_stokkod=S.sto_kod AND sfiyat_listesirano=@FiyatListeSiraNo AND sfiyat_deposirano={depoNumara} AND sfiyat_odemeplan=0) Depo{depoNumara.ToString().PadLeft(3, '0')},";
+			depoFiyatAlanlari += $"\r\n(SELECT sfiyat_fiyati FROM STOK_SATIS_FIYAT_LISTELERI WHERE sfiyat_stokkod=S.sto_kod AND sfiyat_listesirano=@FiyatListeSiraNo AND sfiyat_deposirano={depoNumara} AND sfiyat_odemeplan=0) Depo{depoNumara.ToString().PadLeft(3, '0')},";
 		}
 		// Replaces the trailing comma with a space so that "FROM" can be appended directly.
-		text = text.Remove(text.Length - 1) + " ";
-		return text;
+		depoFiyatAlanlari = depoFiyatAlanlari.Remove(depoFiyatAlanlari.Length - 1) + " ";
+		return depoFiyatAlanlari;
 	}
 
 	private string GrupKriteriOlustur()
 	{
-		string text = string.Empty;
+		string grupAlani = string.Empty;
 		switch (cmbGrupTuru.SelectedIndex)
 		{
 		case 0:
-			text = "sto_reyon_kodu";
+			grupAlani = "sto_reyon_kodu";
 			break;
 		case 1:
-			text = "sto_sektor_kodu";
+			grupAlani = "sto_sektor_kodu";
 			break;
 		case 2:
-			text = "sto_kategori_kodu";
+			grupAlani = "sto_kategori_kodu";
 			break;
 		case 3:
-			text = "sto_anagrup_kod";
+			grupAlani = "sto_anagrup_kod";
 			break;
 		case 4:
-			text = "sto_altgrup_kod";
+			grupAlani = "sto_altgrup_kod";
 			break;
 		case 5:
-			text = "sto_ambalaj_kodu";
+			grupAlani = "sto_ambalaj_kodu";
 			break;
 		case 6:
-			text = "sto_marka_kodu";
+			grupAlani = "sto_marka_kodu";
 			break;
 		case 7:
-			text = "sto_model_kodu";
+			grupAlani = "sto_model_kodu";
 			break;
 		case 8:
-			text = "sto_uretici_kodu";
+			grupAlani = "sto_uretici_kodu";
 			break;
 		case 9:
-			text = "sto_sat_cari_kod";
+			grupAlani = "sto_sat_cari_kod";
 			break;
 		}
-		return $"{text}=@GrupKodu ";
+		return $"{grupAlani}=@GrupKodu ";
 	}
 
 	/// <summary>
@@ -335,30 +335,30 @@ public class FrmTopluFiyatDegisikligi : Form
 				}
 				else if (row.Cells["clmAciklama"].Tag != DBNull.Value && Convert.ToString(row.Cells["clmAciklama"].Tag) != Convert.ToString(row.Cells["clmAciklama"].Value))
 				{
-					string aciklama2 = row.Cells["clmAciklama"].Value.ToString();
-					SqlHelper.StokNotuGuncelle(kartKayitNo, guid, aciklama2);
+					string aciklama = row.Cells["clmAciklama"].Value.ToString();
+					SqlHelper.StokNotuGuncelle(kartKayitNo, guid, aciklama);
 				}
 			}
 			for (int i = 6; i < dgvFiyatlar.Columns.Count; i++)
 			{
 				// "Depo005" gives 5, which is characters 4–6 of the DataPropertyName.
-				int num = Convert.ToInt32(dgvFiyatlar.Columns[i].DataPropertyName.Substring(4, 3));
-				foreach (DataGridViewRow row2 in dgvFiyatlar.Rows)
+				int depoNo = Convert.ToInt32(dgvFiyatlar.Columns[i].DataPropertyName.Substring(4, 3));
+				foreach (DataGridViewRow fiyatSatiri in dgvFiyatlar.Rows)
 				{
-					string text = row2.Cells["clmStokKodu"].Value.ToString();
-					if (row2.Cells[i].Tag == DBNull.Value && row2.Cells[i].Value != DBNull.Value)
+					string stokKodu = fiyatSatiri.Cells["clmStokKodu"].Value.ToString();
+					if (fiyatSatiri.Cells[i].Tag == DBNull.Value && fiyatSatiri.Cells[i].Value != DBNull.Value)
 					{
-						double value = Convert.ToDouble(row2.Cells[i].Value);
-						SqlHelper.SatisFiyatiEkle(serverTarih, text, seciliListeSiraNo, num, value);
+						double yeniFiyat = Convert.ToDouble(fiyatSatiri.Cells[i].Value);
+						SqlHelper.SatisFiyatiEkle(serverTarih, stokKodu, seciliListeSiraNo, depoNo, yeniFiyat);
 					}
-					else if (row2.Cells[i].Tag != DBNull.Value && row2.Cells[i].Value == DBNull.Value)
+					else if (fiyatSatiri.Cells[i].Tag != DBNull.Value && fiyatSatiri.Cells[i].Value == DBNull.Value)
 					{
-						SqlHelper.SatisFiyatiSil(serverTarih, text, seciliListeSiraNo, num);
+						SqlHelper.SatisFiyatiSil(serverTarih, stokKodu, seciliListeSiraNo, depoNo);
 					}
-					else if (row2.Cells[i].Tag != DBNull.Value && Convert.ToDouble(row2.Cells[i].Tag) != Convert.ToDouble(row2.Cells[i].Value))
+					else if (fiyatSatiri.Cells[i].Tag != DBNull.Value && Convert.ToDouble(fiyatSatiri.Cells[i].Tag) != Convert.ToDouble(fiyatSatiri.Cells[i].Value))
 					{
-						double value2 = Convert.ToDouble(row2.Cells[i].Value);
-						SqlHelper.SatisFiyatiGuncelle(serverTarih, text, seciliListeSiraNo, num, value2);
+						double yeniFiyat = Convert.ToDouble(fiyatSatiri.Cells[i].Value);
+						SqlHelper.SatisFiyatiGuncelle(serverTarih, stokKodu, seciliListeSiraNo, depoNo, yeniFiyat);
 					}
 				}
 			}
@@ -384,18 +384,18 @@ public class FrmTopluFiyatDegisikligi : Form
 		try
 		{
 			string cmdText = string.Empty;
-			string text = DepoFiyatAlanlariniOlustur();
+			string depoFiyatAlanlari = DepoFiyatAlanlariniOlustur();
 			// Price lists are numbered 1 to 5. The number is stored so that saving writes to the
 			// list that was loaded, even if the combo box changes before saving.
 			int listeSiraNo = cmbSatisFiyati.SelectedIndex + 1;
 			// The last purchase unit cost is (amount − six discounts + tax) / quantity of the
 			// latest matching purchase movement, or 0 if there is none. For example, amount 100,
 			// discounts 10, tax 18 and quantity 2 give 54.
-			cmdText = "SELECT S.sto_Guid StokGuid,0 StokKayitNo,S.sto_kod StokKodu,S.sto_isim StokIsmi,\r\n                                        ISNULL((SELECT TOP 1 ISNULL(SH_ALIS.sth_tutar-SH_ALIS.sth_iskonto1-SH_ALIS.sth_iskonto2-SH_ALIS.sth_iskonto3-SH_ALIS.sth_iskonto4-SH_ALIS.sth_iskonto5-SH_ALIS.sth_iskonto6+SH_ALIS.sth_vergi,0)/SH_ALIS.sth_miktar \r\n\t\t\t\t\t\t                        FROM STOK_HAREKETLERI SH_ALIS \r\n\t\t\t\t\t\t                        WHERE S.sto_kod=SH_ALIS.sth_stok_kod AND SH_ALIS.sth_tip=0 AND SH_ALIS.sth_cins IN (0,1,10,11,13,16) AND \r\n                                                      SH_ALIS.sth_normal_iade=0 AND SH_ALIS.sth_evraktip=3 \r\n\t\t\t\t\t\t                        ORDER BY SH_ALIS.sth_tarih DESC),0) SonAlisFiyati,\r\n                                        SN.Aciklama," + text + "FROM STOKLAR S LEFT JOIN DINAMIK_STOK_NOTLARI SN ON S.sto_Guid=SN.Fk_StokGuid WHERE " + GrupKriteriOlustur() + "ORDER BY S.sto_isim";
+			cmdText = "SELECT S.sto_Guid StokGuid,0 StokKayitNo,S.sto_kod StokKodu,S.sto_isim StokIsmi,\r\n                                        ISNULL((SELECT TOP 1 ISNULL(SH_ALIS.sth_tutar-SH_ALIS.sth_iskonto1-SH_ALIS.sth_iskonto2-SH_ALIS.sth_iskonto3-SH_ALIS.sth_iskonto4-SH_ALIS.sth_iskonto5-SH_ALIS.sth_iskonto6+SH_ALIS.sth_vergi,0)/SH_ALIS.sth_miktar \r\n\t\t\t\t\t\t                        FROM STOK_HAREKETLERI SH_ALIS \r\n\t\t\t\t\t\t                        WHERE S.sto_kod=SH_ALIS.sth_stok_kod AND SH_ALIS.sth_tip=0 AND SH_ALIS.sth_cins IN (0,1,10,11,13,16) AND \r\n                                                      SH_ALIS.sth_normal_iade=0 AND SH_ALIS.sth_evraktip=3 \r\n\t\t\t\t\t\t                        ORDER BY SH_ALIS.sth_tarih DESC),0) SonAlisFiyati,\r\n                                        SN.Aciklama," + depoFiyatAlanlari + "FROM STOKLAR S LEFT JOIN DINAMIK_STOK_NOTLARI SN ON S.sto_Guid=SN.Fk_StokGuid WHERE " + GrupKriteriOlustur() + "ORDER BY S.sto_isim";
 			// Two slots are created here, and AddParameters fills them by index 0 and 1.
 			SqlHelper.UzakMikroConn.CreateParameters(2);
-			SqlHelper.UzakMikroConn.AddParameters(0, "@GrupKodu", (object)(cmbGrup.SelectedItem as ListItem).Value.ToString());
-			SqlHelper.UzakMikroConn.AddParameters(1, "@FiyatListeSiraNo", (object)listeSiraNo);
+			SqlHelper.UzakMikroConn.AddParameters(0, "@GrupKodu", (cmbGrup.SelectedItem as ListItem).Value.ToString());
+			SqlHelper.UzakMikroConn.AddParameters(1, "@FiyatListeSiraNo", listeSiraNo);
 			DataTable dataTable = SqlHelper.UzakMikroConn.ExecuteDataSet(CommandType.Text, cmdText).Tables[0];
 			dgvFiyatlar.DataSource = dataTable;
 			seciliListeSiraNo = listeSiraNo;
@@ -476,8 +476,8 @@ public class FrmTopluFiyatDegisikligi : Form
 		{
 			return;
 		}
-		string text = dgvFiyatlar.Columns[seciliKolonIndex].HeaderText;
-		if (MessageBox.Show($"{text} deposundaki fiyatlar kaldırılsın mı?", "Fiyatlar Kaldırılsın mı", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+		string depoAdi = dgvFiyatlar.Columns[seciliKolonIndex].HeaderText;
+		if (MessageBox.Show($"{depoAdi} deposundaki fiyatlar kaldırılsın mı?", "Fiyatlar Kaldırılsın mı", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
 		{
 			Cursor.Current = Cursors.WaitCursor;
 			btnKaydet.Enabled = false;
@@ -490,7 +490,7 @@ public class FrmTopluFiyatDegisikligi : Form
 			}
 			Cursor.Current = Cursors.Default;
 			btnKaydet.Enabled = true;
-			MessageBox.Show($"{text} deposundaki fiyatlar kaldırıldı.", "Fiyatlar Kaldırıldı", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			MessageBox.Show($"{depoAdi} deposundaki fiyatlar kaldırıldı.", "Fiyatlar Kaldırıldı", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 		}
 	}
 
@@ -518,8 +518,8 @@ public class FrmTopluFiyatDegisikligi : Form
 		{
 			return;
 		}
-		string text = dgvFiyatlar.Columns[seciliKolonIndex].HeaderText;
-		if (MessageBox.Show($"{text} deposundaki fiyatlar tüm depolara ugulansın mı?", "Fiyatlar Tüm Depolara Uygulansın mı", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+		string depoAdi = dgvFiyatlar.Columns[seciliKolonIndex].HeaderText;
+		if (MessageBox.Show($"{depoAdi} deposundaki fiyatlar tüm depolara ugulansın mı?", "Fiyatlar Tüm Depolara Uygulansın mı", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
 		{
 			Cursor.Current = Cursors.WaitCursor;
 			btnKaydet.Enabled = false;
@@ -539,7 +539,7 @@ public class FrmTopluFiyatDegisikligi : Form
 			}
 			btnKaydet.Enabled = true;
 			Cursor.Current = Cursors.Default;
-			MessageBox.Show($"{text} deposundaki fiyatlar tüm depolara uygulandı.", "Fiyatlar Uygulandı", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			MessageBox.Show($"{depoAdi} deposundaki fiyatlar tüm depolara uygulandı.", "Fiyatlar Uygulandı", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 		}
 	}
 
