@@ -122,14 +122,14 @@ namespace SyncMerkez.Forms
                     }
                     else if (e.SummaryProcess == CustomSummaryProcess.Calculate)
                     {
-                        _TotalFire += (double)Convert.ToDouble(gvRapor.GetRowCellValue(e.RowHandle, "Fire"));
-                        _TotalAlisMiktari += (double)Convert.ToDouble(gvRapor.GetRowCellValue(e.RowHandle, "GirisMiktari"));
+                        _TotalFire += Convert.ToDouble(gvRapor.GetRowCellValue(e.RowHandle, "Fire"));
+                        _TotalAlisMiktari += Convert.ToDouble(gvRapor.GetRowCellValue(e.RowHandle, "GirisMiktari"));
                     }
                     else if (e.SummaryProcess == CustomSummaryProcess.Finalize)
                     {
                         // Same formula as the group FireOrani, but it uses the _Total fields, so
                         // footer and group sums never share state.
-                        e.TotalValue = (double)(_TotalAlisMiktari == 0.0 ? 0.0 : _TotalFire / _TotalAlisMiktari * 100.0);
+                        e.TotalValue = _TotalAlisMiktari == 0.0 ? 0.0 : _TotalFire / _TotalAlisMiktari * 100.0;
                         e.TotalValueReady = true;
                     }
                 }
@@ -147,15 +147,15 @@ namespace SyncMerkez.Forms
                     }
                     else if (e.SummaryProcess == CustomSummaryProcess.Calculate)
                     {
-                        _GrupAlisTutari += (double)Convert.ToDouble(gvRapor.GetRowCellValue(e.RowHandle, "GirisTutari"));
-                        _GrupAlisMiktari += (double)Convert.ToDouble(gvRapor.GetRowCellValue(e.RowHandle, "GirisMiktari"));
+                        _GrupAlisTutari += Convert.ToDouble(gvRapor.GetRowCellValue(e.RowHandle, "GirisTutari"));
+                        _GrupAlisMiktari += Convert.ToDouble(gvRapor.GetRowCellValue(e.RowHandle, "GirisMiktari"));
                     }
                     else if (e.SummaryProcess == CustomSummaryProcess.Finalize)
                     {
                         // Weighted by quantity, not a mean of row prices. Example: 1000 for 10
                         // plus 500 for 5 gives 1500 / 15 = 100. No intake gives 0 instead of
                         // dividing by zero.
-                        e.TotalValue = (double)(_GrupAlisMiktari == 0.0 ? 0.0 : _GrupAlisTutari / _GrupAlisMiktari);
+                        e.TotalValue = _GrupAlisMiktari == 0.0 ? 0.0 : _GrupAlisTutari / _GrupAlisMiktari;
                         e.TotalValueReady = true;
                     }
                 }
@@ -168,12 +168,12 @@ namespace SyncMerkez.Forms
                     }
                     else if (e.SummaryProcess == CustomSummaryProcess.Calculate)
                     {
-                        _GrupSatisTutari += (double)Convert.ToDouble(gvRapor.GetRowCellValue(e.RowHandle, "CikisTutari"));
-                        _GrupSatisMiktari += (double)Convert.ToDouble(gvRapor.GetRowCellValue(e.RowHandle, "CikisMiktari"));
+                        _GrupSatisTutari += Convert.ToDouble(gvRapor.GetRowCellValue(e.RowHandle, "CikisTutari"));
+                        _GrupSatisMiktari += Convert.ToDouble(gvRapor.GetRowCellValue(e.RowHandle, "CikisMiktari"));
                     }
                     else if (e.SummaryProcess == CustomSummaryProcess.Finalize)
                     {
-                        e.TotalValue = (double)(_GrupSatisMiktari == 0.0 ? 0.0 : _GrupSatisTutari / _GrupSatisMiktari);
+                        e.TotalValue = _GrupSatisMiktari == 0.0 ? 0.0 : _GrupSatisTutari / _GrupSatisMiktari;
                         e.TotalValueReady = true;
                     }
                 }
@@ -188,10 +188,10 @@ namespace SyncMerkez.Forms
                     }
                     else if (e.SummaryProcess == CustomSummaryProcess.Calculate)
                     {
-                        _GrupAlisTutari += (double)Convert.ToDouble(gvRapor.GetRowCellValue(e.RowHandle, "GirisTutari"));
-                        _GrupAlisMiktari += (double)Convert.ToDouble(gvRapor.GetRowCellValue(e.RowHandle, "GirisMiktari"));
-                        _GrupSatisTutari += (double)Convert.ToDouble(gvRapor.GetRowCellValue(e.RowHandle, "CikisTutari"));
-                        _GrupSatisMiktari += (double)Convert.ToDouble(gvRapor.GetRowCellValue(e.RowHandle, "CikisMiktari"));
+                        _GrupAlisTutari += Convert.ToDouble(gvRapor.GetRowCellValue(e.RowHandle, "GirisTutari"));
+                        _GrupAlisMiktari += Convert.ToDouble(gvRapor.GetRowCellValue(e.RowHandle, "GirisMiktari"));
+                        _GrupSatisTutari += Convert.ToDouble(gvRapor.GetRowCellValue(e.RowHandle, "CikisTutari"));
+                        _GrupSatisMiktari += Convert.ToDouble(gvRapor.GetRowCellValue(e.RowHandle, "CikisMiktari"));
                     }
                     else if (e.SummaryProcess == CustomSummaryProcess.Finalize)
                     {
@@ -247,12 +247,12 @@ namespace SyncMerkez.Forms
                     }
                     else if (e.SummaryProcess == CustomSummaryProcess.Calculate)
                     {
-                        _GrupAlisTutari += (double)Convert.ToDouble(gvRapor.GetRowCellValue(e.RowHandle, "GirisTutari"));
-                        _GrupSatisTutari += (double)Convert.ToDouble(gvRapor.GetRowCellValue(e.RowHandle, "CikisTutari"));
+                        _GrupAlisTutari += Convert.ToDouble(gvRapor.GetRowCellValue(e.RowHandle, "GirisTutari"));
+                        _GrupSatisTutari += Convert.ToDouble(gvRapor.GetRowCellValue(e.RowHandle, "CikisTutari"));
                     }
                     else if (e.SummaryProcess == CustomSummaryProcess.Finalize)
                     {
-                        e.TotalValue = (double)(_GrupSatisTutari - _GrupAlisTutari);
+                        e.TotalValue = _GrupSatisTutari - _GrupAlisTutari;
                         e.TotalValueReady = true;
                     }
                 }
@@ -266,13 +266,13 @@ namespace SyncMerkez.Forms
                     }
                     else if (e.SummaryProcess == CustomSummaryProcess.Calculate)
                     {
-                        _GrupAlisTutari += (double)Convert.ToDouble(gvRapor.GetRowCellValue(e.RowHandle, "GirisTutari"));
-                        _GrupSatisTutari += (double)Convert.ToDouble(gvRapor.GetRowCellValue(e.RowHandle, "CikisTutari"));
-                        _GrupFireTutari += (double)Convert.ToDouble(gvRapor.GetRowCellValue(e.RowHandle, "FireTutari"));
+                        _GrupAlisTutari += Convert.ToDouble(gvRapor.GetRowCellValue(e.RowHandle, "GirisTutari"));
+                        _GrupSatisTutari += Convert.ToDouble(gvRapor.GetRowCellValue(e.RowHandle, "CikisTutari"));
+                        _GrupFireTutari += Convert.ToDouble(gvRapor.GetRowCellValue(e.RowHandle, "FireTutari"));
                     }
                     else if (e.SummaryProcess == CustomSummaryProcess.Finalize)
                     {
-                        e.TotalValue = (double)(_GrupSatisTutari - _GrupAlisTutari - _GrupFireTutari);
+                        e.TotalValue = _GrupSatisTutari - _GrupAlisTutari - _GrupFireTutari;
                         e.TotalValueReady = true;
                     }
                 }
@@ -285,13 +285,13 @@ namespace SyncMerkez.Forms
                     }
                     else if (e.SummaryProcess == CustomSummaryProcess.Calculate)
                     {
-                        _GrupFire += (double)Convert.ToDouble(gvRapor.GetRowCellValue(e.RowHandle, "Fire"));
-                        _GrupAlisMiktari += (double)Convert.ToDouble(gvRapor.GetRowCellValue(e.RowHandle, "GirisMiktari"));
+                        _GrupFire += Convert.ToDouble(gvRapor.GetRowCellValue(e.RowHandle, "Fire"));
+                        _GrupAlisMiktari += Convert.ToDouble(gvRapor.GetRowCellValue(e.RowHandle, "GirisMiktari"));
                     }
                     else if (e.SummaryProcess == CustomSummaryProcess.Finalize)
                     {
                         // Example: Fire 2 over GirisMiktari 40 gives 5. No intake gives 0.
-                        e.TotalValue = (double)(_GrupAlisMiktari == 0.0 ? 0.0 : _GrupFire / _GrupAlisMiktari * 100.0);
+                        e.TotalValue = _GrupAlisMiktari == 0.0 ? 0.0 : _GrupFire / _GrupAlisMiktari * 100.0;
                         e.TotalValueReady = true;
                     }
                 }
