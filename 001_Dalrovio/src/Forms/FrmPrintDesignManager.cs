@@ -738,46 +738,39 @@ namespace Dalrovio.Forms
                 UpdatedOn = DateTime.Now
             };
 
-            // The new key is written before the old one is removed, so a failed save leaves the
-            // original row in place.
+            // A failed save or reload clears the flag, so later row switches prompt again.
             try
             {
+                // The new key is written before the old one is removed, so a failed save leaves the
+                // original row in place.
                 repository.Save(design, chkDefault.Checked);
-            }
-            catch
-            {
-                isSaving = false;
-                throw;
-            }
 
-            if (currentDesign != null)
-            {
-                // The compare ignores case, so a rename that only changes letter case does not
-                // delete the row just saved.
-                if (!string.Equals(originalBelgeTipi, design.BelgeTipi, StringComparison.OrdinalIgnoreCase) ||
-                    !string.Equals(originalDesignName, design.DesignName, StringComparison.OrdinalIgnoreCase))
+                if (currentDesign != null)
                 {
-                    try
+                    // The compare ignores case, so a rename that only changes letter case does not
+                    // delete the row just saved.
+                    if (!string.Equals(originalBelgeTipi, design.BelgeTipi, StringComparison.OrdinalIgnoreCase) ||
+                        !string.Equals(originalDesignName, design.DesignName, StringComparison.OrdinalIgnoreCase))
                     {
-                        // A failed cleanup is ignored. The save has already gone through, so the
-                        // old key may remain beside the new one.
-                        repository.Delete(originalBelgeTipi, originalDesignName);
-                    }
-                    catch
-                    {
-                        // ignore cleanup failures
+                        try
+                        {
+                            // A failed cleanup is ignored. The save has already gone through, so the
+                            // old key may remain beside the new one.
+                            repository.Delete(originalBelgeTipi, originalDesignName);
+                        }
+                        catch
+                        {
+                            // ignore cleanup failures
+                        }
                     }
                 }
-            }
 
-            // Updated before the reload so a later rename is measured from this key.
-            currentDesign = design;
-            originalBelgeTipi = design.BelgeTipi;
-            originalDesignName = design.DesignName;
+                // Updated before the reload so a later rename is measured from this key.
+                currentDesign = design;
+                originalBelgeTipi = design.BelgeTipi;
+                originalDesignName = design.DesignName;
 
-            if (reload)
-            {
-                try
+                if (reload)
                 {
                     LoadDesigns();
                     // LoadDesigns leaves row 0 selected and current. This restores the saved
@@ -785,11 +778,11 @@ namespace Dalrovio.Forms
                     currentDesign = design;
                     ReselectCurrentDesign();
                 }
-                catch
-                {
-                    isSaving = false;
-                    throw;
-                }
+            }
+            catch
+            {
+                isSaving = false;
+                throw;
             }
 
             isDirty = false;

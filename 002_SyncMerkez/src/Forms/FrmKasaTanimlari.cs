@@ -86,6 +86,7 @@ namespace SyncMerkez.Forms
             {
                 MessageBox.Show("Kasa tanımı kaydedilirken hata meydana geldi.\r\nHata: " + ex.Message,
                                 "Hata", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                CommonHelper.WriteLog("btnKaydet_Click()", string.Format("HATA: {0}", ex.Message));
                 return;
             }
 
