@@ -53,9 +53,14 @@ namespace Tests
         [Fact]
         public void ChangedSettingsAreReadByAyarGetirAndAyarlar()
         {
-            string eski6 = SqlHelper.AyarGetir(6), eski7 = SqlHelper.AyarGetir(7);
+            string eski1 = SqlHelper.AyarGetir(1), eski6 = SqlHelper.AyarGetir(6), eski7 = SqlHelper.AyarGetir(7);
             try
             {
+                // A database version newer than the program's, with three parts and one over 255, as the start compares them.
+                AyarYaz(1, "26.1.300");
+                Assert.True(Ayarlar.VeritabaniAyarlariGetir());
+                Assert.Equal(-1, CommonHelper.SurumKarsilastir(CommonHelper.AssemblyVersion, Ayarlar.DbVersion));
+
                 AyarYaz(6, "1");
                 AyarYaz(7, "2");
                 Assert.Equal("1", SqlHelper.AyarGetir(6));
@@ -73,6 +78,7 @@ namespace Tests
             }
             finally
             {
+                AyarYaz(1, eski1);
                 AyarYaz(6, eski6);
                 AyarYaz(7, eski7);
                 Ayarlar.VeritabaniAyarlariGetir();

@@ -28,7 +28,8 @@ namespace Tests
             // Bought 10 for 60 (05-02) and 10 for 72 (05-10); 4 sold before the range (05-05). In the range: 10 sold for 120
             // and 1 wasted for 5 (05-16), 2 returned for 24 (05-17); service income 30, a service bought for 12 and an
             // expense voucher of 6 whose till line is not an expense (05-18). Purchase terms: 6.6 open-ended and 9.9 ending
-            // 05-12, which the default rule still picks as its end date is the newest.
+            // 05-12, which the default rule still picks as its end date is the newest. The sale and return in the range are
+            // linked to their invoices by Guid alone (record number 0).
             Calistir(@"
 INSERT INTO DEPOLAR (dep_no, dep_adi) VALUES (981, 'T10 DEPO 981');
 INSERT INTO STOK_REYONLARI (ryn_kod, ryn_ismi) VALUES ('T10R', 'T10 REYON');
@@ -40,9 +41,9 @@ INSERT INTO STOK_HAREKETLERI (sth_tarih, sth_tip, sth_cins, sth_normal_iade, sth
 VALUES ('20330502', 0, 0, 0, 3, 'T10-STK', 'T10-FRM', 10, 50, 10, 981, 0, NEWID(), 1),
        ('20330505', 1, 0, 0, 1, 'T10-STK', 'T10-MUS', 4, 40, 8, 0, 981, NEWID(), 1),
        ('20330510', 0, 0, 0, 3, 'T10-STK', 'T10-FRM', 10, 60, 12, 981, 0, NEWID(), 1),
-       ('20330516', 1, 0, 0, 1, 'T10-STK', 'T10-MUS', 10, 100, 20, 0, 981, NEWID(), 1),
+       ('20330516', 1, 0, 0, 1, 'T10-STK', 'T10-MUS', 10, 100, 20, 0, 981, NEWID(), 0),
        ('20330516', 1, 4, 0, 0, 'T10-STK', '', 1, 5, 0, 0, 981, '00000000-0000-0000-0000-000000000000', 0),
-       ('20330517', 0, 0, 1, 3, 'T10-STK', 'T10-MUS', 2, 20, 4, 981, 0, NEWID(), 1);
+       ('20330517', 0, 0, 1, 3, 'T10-STK', 'T10-MUS', 2, 20, 4, 981, 0, NEWID(), 0);
 INSERT INTO CARI_HESAP_HAREKETLERI (cha_tarihi, cha_evrak_tip, cha_tip, cha_cari_cins, cha_kod, cha_meblag, cha_vergi1)
 VALUES ('20330518', 63, 1, 3, 'T10-HIZ', 30, 5), ('20330518', 0, 0, 3, 'T10-HIZ', 12, 2),
        ('20330518', 37, 0, 0, 'T10-MSR', 6, 0), ('20330518', 37, 1, 4, 'T10-KAS', 6, 0);");
@@ -138,7 +139,7 @@ DELETE FROM DEPOLAR WHERE dep_no=981;");
                     // A one-day range leaves out the return of the next day.
                     Assert.Equal(new[] { 10.0, 0 }, Degerler(Raporla(rapor.Form, Baslangic.AddDays(1), Baslangic.AddDays(1)).Rows[0], "SatisMiktari", "SatisIadeToplami"));
 
-                    // LIFO: the 8 come from the newest purchase, 7.2 each.
+                    // LIFO: the 8 come from the newest purchase up to the last sale or return, 7.2 each.
                     Alan<ComboBox>(rapor.Form, "cmbMaliyetYontemi").SelectedIndex = 1;
                     Assert.Equal(new[] { 57.6, 38.4 }, Degerler(Raporla(rapor.Form, Baslangic, Bitis).Rows[0], "MaliyetToplami", "Karlilik"));
 

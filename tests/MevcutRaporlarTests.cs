@@ -188,6 +188,16 @@ VALUES (@Satis, 1, 1, 1, 'T14-STK2', 2, 1403, 1403), (@Dun, 1, 1, 1, 'T14-STK2',
             DataTable dt = Tikla<DevExpress.XtraGrid.GridControl>(frm, "button1_Click", "gridControl1");
             DataRow row = Satir(dt, "kod", "T14-STK2");
             Assert.Equal(new[] { 4.0, 2, 0 }, Degerler(row, "dSATIS_GAP ŞUBE", "bSATIS_GAP ŞUBE", "bSATIS_ÇEVREYOLU"));
+
+            // A second sale of the day adds to the day's column.
+            Calistir("INSERT INTO STOK_HAREKETLERI (sth_tarih, sth_tip, sth_pos_satis, sth_evraktip, sth_stok_kod, sth_miktar, sth_giris_depo_no, sth_cikis_depo_no) VALUES (@Satis, 1, 1, 1, 'T14-STK2', 3, 1403, 1403);", ("@Satis", Satis));
+            dt = Tikla<DevExpress.XtraGrid.GridControl>(frm, "button1_Click", "gridControl1");
+            Assert.Equal(5.0, Degerler(Satir(dt, "kod", "T14-STK2"), "bSATIS_GAP ŞUBE")[0]);
+
+            // Without a chosen group nothing is queried.
+            var grupsuz = Ac(new FrmPivotRapor());
+            Db.CloseDialogs(() => dt = Tikla<DevExpress.XtraGrid.GridControl>(grupsuz, "button1_Click", "gridControl1"));
+            Assert.Null(dt);
         }
 
         #endregion
@@ -319,6 +329,11 @@ VALUES (@Saat, @Saat, 1, 0, 0, 1, 'T14P', 3, 'T14-STK2', 'T14-MUS', 1, 1, 10, 0,
             Assert.Equal(1, dt.Rows.Count);
             Assert.Equal("T14 REYON", dt.Rows[0]["GrupIsmi"]);
             Assert.Equal(new[] { 4.0, 65, 0, 65, 30, 35 }, Degerler(dt.Rows[0], "SatisMiktari", "SatisToplami", "SatisIadeToplami", "NetSatisToplami", "MaliyetToplami", "Karlilik"));
+
+            // A return document (type 26) of 1 takes its cost of 10 back.
+            Calistir("INSERT INTO STOK_HAREKETLERI (sth_tarih, sth_tip, sth_normal_iade, sth_evraktip, sth_stok_kod, sth_miktar, sth_tutar, sth_giris_depo_no) VALUES (@Satis, 0, 1, 26, 'T14-STK1', 1, 15, 1401);", ("@Satis", Satis));
+            dt = Tikla<DataGridView>(frm, "btnRaporla_Click", "dgvRapor");
+            Assert.Equal(new[] { 3.0, 15, 50, 20, 30 }, Degerler(dt.Rows[0], "SatisMiktari", "SatisIadeToplami", "NetSatisToplami", "MaliyetToplami", "Karlilik"));
         }
 
         #endregion
@@ -357,6 +372,8 @@ VALUES (@Saat, @Saat, 1, 0, 0, 1, 'T14P', 3, 'T14-STK2', 'T14-MUS', 1, 1, 10, 0,
         [Fact]
         public void FireAnaliziOpensTheWasteReportWithOpeningStockOfTheDayBeforeTheRange()
         {
+            // A second barcode of STK1 does not count its movements twice.
+            Calistir("INSERT INTO BARKOD_TANIMLARI (bar_kodu, bar_stokkodu) VALUES ('T14-BAR2', 'T14-STK1');");
             var frm = Ac(new FrmFireAnalizSecimi());
             Isaretle(Alan<CheckedListBoxControlExt>(frm, "clbDepo"), 1401);
             Isaretle(Alan<CheckedListBoxControlExt>(frm, "clbSrmMerkezi"), "");

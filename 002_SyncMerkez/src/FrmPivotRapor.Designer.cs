@@ -78,7 +78,7 @@ namespace SyncMerkez
             // 
             // clbDepo
             // 
-            this.clbDepo.EditValue = "null";
+            this.clbDepo.EditValue = null;
             this.clbDepo.Location = new System.Drawing.Point(85, 45);
             this.clbDepo.Name = "clbDepo";
             this.clbDepo.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {

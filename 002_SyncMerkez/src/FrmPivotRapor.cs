@@ -31,9 +31,8 @@ namespace SyncMerkez
             // is rows with sth_pos_satis=1 and sth_tip=1, GIRIS is rows with sth_tip=0 and
             // document type 3 or 13. PIVOT makes one column per label. Both the IN list and the
             // SELECT list spell out every branch, so a dep_adi missing from either never appears,
-            // and adding a branch means editing both with the exact spelling. MAX keeps the
-            // largest single quantity per stock and label, not a total. ISNULL shows 0 where no
-            // row exists.
+            // and adding a branch means editing both with the exact spelling. SUM totals the
+            // quantities per stock and label. ISNULL shows 0 where no row exists.
             string sorgu = @"DECLARE @tarih DATETIME='#TARIH#';
                             DECLARE @GRUP NVARCHAR(100)='#GRUP#';
 
@@ -56,14 +55,19 @@ namespace SyncMerkez
                             SELECT kod,sto_isim,ISNULL([dSATIS_B.EVLER ŞUBE.], 0) AS [dSATIS_B.EVLER ŞUBE.],ISNULL([dSATIS_BAĞLAR ŞUBE.], 0) AS [dSATIS_BAĞLAR ŞUBE.],ISNULL([dSATIS_BELDE SUBE.], 0) AS [dSATIS_BELDE SUBE.],ISNULL([dSATIS_ÇEVREYOLU], 0) AS [dSATIS_ÇEVREYOLU],ISNULL([dSATIS_GAP ŞUBE], 0) AS [dSATIS_GAP ŞUBE],ISNULL([dSATIS_HÜRRİYET ŞUBE.], 0) AS [dSATIS_HÜRRİYET ŞUBE.],ISNULL([dSATIS_KÖRÜK ŞUBE.], 0) AS [dSATIS_KÖRÜK ŞUBE.],ISNULL([dSATIS_KÜLTÜR ŞUBE.], 0) AS [dSATIS_KÜLTÜR ŞUBE.],ISNULL([dSATIS_MERKEZ DEPO.], 0) AS [dSATIS_MERKEZ DEPO.],ISNULL([dSATIS_TİLMERÇ ŞUBE], 0) AS [dSATIS_TİLMERÇ ŞUBE],ISNULL([dSATIS_TRANSFER ARACI.], 0) AS [dSATIS_TRANSFER ARACI.],ISNULL([dGIRIS_B.EVLER ŞUBE.], 0) AS [dGIRIS_B.EVLER ŞUBE.],ISNULL([dGIRIS_BAĞLAR ŞUBE.], 0) AS [dGIRIS_BAĞLAR ŞUBE.],ISNULL([dGIRIS_BELDE SUBE.], 0) AS [dGIRIS_BELDE SUBE.],ISNULL([dGIRIS_ÇEVREYOLU], 0) AS [dGIRIS_ÇEVREYOLU],ISNULL([dGIRIS_GAP ŞUBE], 0) AS [dGIRIS_GAP ŞUBE],ISNULL([dGIRIS_HÜRRİYET ŞUBE.], 0) AS [dGIRIS_HÜRRİYET ŞUBE.],ISNULL([dGIRIS_KÖRÜK ŞUBE.], 0) AS [dGIRIS_KÖRÜK ŞUBE.],ISNULL([dGIRIS_KÜLTÜR ŞUBE.], 0) AS [dGIRIS_KÜLTÜR ŞUBE.],ISNULL([dGIRIS_MERKEZ DEPO.], 0) AS [dGIRIS_MERKEZ DEPO.],ISNULL([dGIRIS_TİLMERÇ ŞUBE], 0) AS [dGIRIS_TİLMERÇ ŞUBE],ISNULL([dGIRIS_TRANSFER ARACI.], 0) AS [dGIRIS_TRANSFER ARACI.],ISNULL([bSATIS_B.EVLER ŞUBE.], 0) AS [bSATIS_B.EVLER ŞUBE.],ISNULL([bSATIS_BAĞLAR ŞUBE.], 0) AS [bSATIS_BAĞLAR ŞUBE.],ISNULL([bSATIS_BELDE SUBE.], 0) AS [bSATIS_BELDE SUBE.],ISNULL([bSATIS_ÇEVREYOLU], 0) AS [bSATIS_ÇEVREYOLU],ISNULL([bSATIS_GAP ŞUBE], 0) AS [bSATIS_GAP ŞUBE],ISNULL([bSATIS_HÜRRİYET ŞUBE.], 0) AS [bSATIS_HÜRRİYET ŞUBE.],ISNULL([bSATIS_KÖRÜK ŞUBE.], 0) AS [bSATIS_KÖRÜK ŞUBE.],ISNULL([bSATIS_KÜLTÜR ŞUBE.], 0) AS [bSATIS_KÜLTÜR ŞUBE.],ISNULL([bSATIS_MERKEZ DEPO.], 0) AS [bSATIS_MERKEZ DEPO.],ISNULL([bSATIS_TİLMERÇ ŞUBE], 0) AS [bSATIS_TİLMERÇ ŞUBE],ISNULL([bSATIS_TRANSFER ARACI.], 0) AS [bSATIS_TRANSFER ARACI.],ISNULL([bGIRIS_B.EVLER ŞUBE.], 0) AS [bGIRIS_B.EVLER ŞUBE.],ISNULL([bGIRIS_BAĞLAR ŞUBE.], 0) AS [bGIRIS_BAĞLAR ŞUBE.],ISNULL([bGIRIS_BELDE SUBE.], 0) AS [bGIRIS_BELDE SUBE.],ISNULL([bGIRIS_ÇEVREYOLU], 0) AS [bGIRIS_ÇEVREYOLU],ISNULL([bGIRIS_GAP ŞUBE], 0) AS [bGIRIS_GAP ŞUBE],ISNULL([bGIRIS_HÜRRİYET ŞUBE.], 0) AS [bGIRIS_HÜRRİYET ŞUBE.],ISNULL([bGIRIS_KÖRÜK ŞUBE.], 0) AS [bGIRIS_KÖRÜK ŞUBE.],ISNULL([bGIRIS_KÜLTÜR ŞUBE.], 0) AS [bGIRIS_KÜLTÜR ŞUBE.],ISNULL([bGIRIS_MERKEZ DEPO.], 0) AS [bGIRIS_MERKEZ DEPO.],ISNULL([bGIRIS_TİLMERÇ ŞUBE], 0) AS [bGIRIS_TİLMERÇ ŞUBE],ISNULL([bGIRIS_TRANSFER ARACI.], 0) AS [bGIRIS_TRANSFER ARACI.]
                             FROM TabExp
                             PIVOT (
-                            MAX(miktar)
+                            SUM(miktar)
                             FOR depo IN ([dSATIS_B.EVLER ŞUBE.],[dSATIS_BAĞLAR ŞUBE.],[dSATIS_BELDE SUBE.],[dSATIS_ÇEVREYOLU],[dSATIS_GAP ŞUBE],[dSATIS_HÜRRİYET ŞUBE.],[dSATIS_KÖRÜK ŞUBE.],[dSATIS_KÜLTÜR ŞUBE.],[dSATIS_MERKEZ DEPO.],[dSATIS_TİLMERÇ ŞUBE],[dSATIS_TRANSFER ARACI.],[dGIRIS_B.EVLER ŞUBE.],[dGIRIS_BAĞLAR ŞUBE.],[dGIRIS_BELDE SUBE.],[dGIRIS_ÇEVREYOLU],[dGIRIS_GAP ŞUBE],[dGIRIS_HÜRRİYET ŞUBE.],[dGIRIS_KÖRÜK ŞUBE.],[dGIRIS_KÜLTÜR ŞUBE.],[dGIRIS_MERKEZ DEPO.],[dGIRIS_TİLMERÇ ŞUBE],[dGIRIS_TRANSFER ARACI.],[bSATIS_B.EVLER ŞUBE.],[bSATIS_BAĞLAR ŞUBE.],[bSATIS_BELDE SUBE.],[bSATIS_ÇEVREYOLU],[bSATIS_GAP ŞUBE],[bSATIS_HÜRRİYET ŞUBE.],[bSATIS_KÖRÜK ŞUBE.],[bSATIS_KÜLTÜR ŞUBE.],[bSATIS_MERKEZ DEPO.],[bSATIS_TİLMERÇ ŞUBE],[bSATIS_TRANSFER ARACI.],[bGIRIS_B.EVLER ŞUBE.],[bGIRIS_BAĞLAR ŞUBE.],[bGIRIS_BELDE SUBE.],[bGIRIS_ÇEVREYOLU],[bGIRIS_GAP ŞUBE],[bGIRIS_HÜRRİYET ŞUBE.],[bGIRIS_KÖRÜK ŞUBE.],[bGIRIS_KÜLTÜR ŞUBE.],[bGIRIS_MERKEZ DEPO.],[bGIRIS_TİLMERÇ ŞUBE],[bGIRIS_TRANSFER ARACI.]) 
                             ) AS pvt;";
             // Only the date part is sent, as yyyy-MM-dd, so the literal does not follow the
             // workstation's culture and the time of day is dropped.
             sorgu = sorgu.Replace("#TARIH#", dateTimePicker1.Value.ToString("yyyy-MM-dd"));
-            // Single quotes are doubled so the group code stays inside the quoted literal.
-            // EditValue must not be null here, because ToString is called on it directly.
+            // Nothing is queried until a group is chosen. Single quotes are doubled so the group
+            // code stays inside the quoted literal.
+            if (clbDepo.EditValue == null)
+            {
+                MessageBox.Show("Lütfen grup seçiniz.", "Uyarı", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
             sorgu = sorgu.Replace("#GRUP#", clbDepo.EditValue.ToString().Replace("'", "''"));
             // The grid takes its columns from the pivot aliases and is rebound on every run,
             // replacing the previous table.

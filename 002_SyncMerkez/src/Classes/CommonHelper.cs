@@ -91,8 +91,7 @@ namespace SyncMerkez.Classes
         {
             if (obj is string)
             {
-                // Uses the UI culture, unlike ConvertToDecimal, which uses the current culture.
-                char decSep = Convert.ToChar(CultureInfo.CurrentUICulture.NumberFormat.CurrencyDecimalSeparator);
+                char decSep = Convert.ToChar(CultureInfo.CurrentCulture.NumberFormat.CurrencyDecimalSeparator);
 
                 obj = ((string)obj).Replace(',', decSep);
                 obj = ((string)obj).Replace('.', decSep);
@@ -746,10 +745,8 @@ END";
                               ) AS T";
                     if (Ayarlar.SatisHesaplamaYontemiIndex == 0)
                     {
-                        // This per-item query filters linked lines by sth_fat_recid_recno, whereas
-                        // the period query above filters by sth_fat_uid.
-                        sql = sql.Replace("#SATIS_EVRAK_TIPI#", "SH_ANA.sth_evraktip IN (1,4) AND SH_ANA.sth_fat_recid_recno>0");
-                        sql = sql.Replace("#IADE_EVRAK_TIPI#", "SH_ANA.sth_evraktip IN (3,13) AND SH_ANA.sth_fat_recid_recno>0");
+                        sql = sql.Replace("#SATIS_EVRAK_TIPI#", "SH_ANA.sth_evraktip IN (1,4) AND SH_ANA.sth_fat_uid<>'00000000-0000-0000-0000-000000000000'");
+                        sql = sql.Replace("#IADE_EVRAK_TIPI#", "SH_ANA.sth_evraktip IN (3,13) AND SH_ANA.sth_fat_uid<>'00000000-0000-0000-0000-000000000000'");
                     }
                     else
                     {
@@ -1011,8 +1008,8 @@ END";
             string[] v2 = surum2.Split(new char[] { '.' }, StringSplitOptions.RemoveEmptyEntries);
             for (byte i = 0; i < 4; i++)
             {
-                byte n1 = Convert.ToByte(v1[i]);
-                byte n2 = Convert.ToByte(v2[i]);
+                int n1 = i < v1.Length ? Convert.ToInt32(v1[i]) : 0;
+                int n2 = i < v2.Length ? Convert.ToInt32(v2[i]) : 0;
                 if (n1 > n2) return 1;
                 if (n1 < n2) return -1;                
             }

@@ -73,12 +73,13 @@ namespace SyncMerkez.Classes
         }
 
         /// <summary>
-        /// The new connection has no connection string and is not open, so BeginTransaction cannot
-        /// start on it; a transaction needs an open connection from the caller.
+        /// Opens a new connection on the given connection string and begins the transaction on it.
         /// </summary>
-        public static IDbTransaction GetTransaction(DataProvider providerType)
+        public static IDbTransaction GetTransaction(DataProvider providerType, string connectionString)
         {
             IDbConnection dbConnection = GetConnection(providerType);
+            dbConnection.ConnectionString = connectionString;
+            dbConnection.Open();
             IDbTransaction dbTransaction = dbConnection.BeginTransaction();
             return dbTransaction;
         }

@@ -207,7 +207,8 @@ namespace SyncMerkez.Forms
                 #region  [SELECT .. FROM (.. #DEPO_DIS_SORGU#)]
                 // The #...# markers are replaced by plain string substitution below, so every
                 // marker must be filled before execution. DEPOLAR is joined ON 1=1, giving one
-                // inner row per stock and warehouse. The outer query then sums per stock, or per
+                // inner row per stock and warehouse; DISTINCT folds the copies that a stock's
+                // several barcodes make through the barcode join. The outer query then sums per stock, or per
                 // stock and warehouse when detail is on.
                 sqlSorgu = @"SELECT StokKodu,
                                         StokIsmi,
@@ -235,7 +236,7 @@ namespace SyncMerkez.Forms
                                         CASE WHEN SUM(GirisTutari)=0 THEN 0 ELSE ((SUM(CikisTutari)-SUM(GirisTutari)-SUM(FireTutari))/SUM(GirisTutari))*100 END OrtalamaNetKarYuzdesi 
                             FROM
                             (
-                            SELECT sto_kod StokKodu,
+                            SELECT DISTINCT sto_kod StokKodu,
 		                            sto_isim StokIsmi,
 		                            dep_no DepoNo,
 		                            dep_adi DepoAdi,                                    

@@ -297,7 +297,8 @@ namespace SyncMerkez.Forms
                 string tutarHesaplama = chbVergiDahil.Checked ? "sth_tutar" : "sth_tutar / (1 + (sth_vergi / 100))";
 
                 // Maliyet hesaplama (Ortalama alış fiyatı üzerinden - Miktar * Ortalama Alış Maliyeti)
-                string maliyetHesaplama = "sth_miktar * dbo.OrtalamaAlisFiyatiGetir(sth_stok_kod)";
+                // Returns (26 to 31) take their cost back, as their quantity does.
+                string maliyetHesaplama = "(CASE WHEN sth_evraktip IN (26,27,28,29,30,31) THEN -1 ELSE 1 END) * sth_miktar * dbo.OrtalamaAlisFiyatiGetir(sth_stok_kod)";
 
                 // Both query texts share the placeholders {0} to {8}, filled from the same nine
                 // arguments in the same order. {0} is the amount expression, {1} the cost
