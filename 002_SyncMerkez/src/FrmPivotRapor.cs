@@ -26,6 +26,13 @@ namespace SyncMerkez
 
         private void button1_Click(object sender, EventArgs e)
         {
+            // Nothing is queried until a group is chosen.
+            if (clbDepo.EditValue == null)
+            {
+                MessageBox.Show("Lütfen grup seçiniz.", "Uyarı", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
+
             // Each movement row gets a label of prefix plus branch name: d is the day before the
             // chosen date (@tarih-1 on a DATETIME subtracts one day), b is the chosen date, SATIS
             // is rows with sth_pos_satis=1 and sth_tip=1, GIRIS is rows with sth_tip=0 and
@@ -61,13 +68,7 @@ namespace SyncMerkez
             // Only the date part is sent, as yyyy-MM-dd, so the literal does not follow the
             // workstation's culture and the time of day is dropped.
             sorgu = sorgu.Replace("#TARIH#", dateTimePicker1.Value.ToString("yyyy-MM-dd"));
-            // Nothing is queried until a group is chosen. Single quotes are doubled so the group
-            // code stays inside the quoted literal.
-            if (clbDepo.EditValue == null)
-            {
-                MessageBox.Show("Lütfen grup seçiniz.", "Uyarı", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                return;
-            }
+            // Single quotes are doubled so the group code stays inside the quoted literal.
             sorgu = sorgu.Replace("#GRUP#", clbDepo.EditValue.ToString().Replace("'", "''"));
             // The grid takes its columns from the pivot aliases and is rebound on every run,
             // replacing the previous table.

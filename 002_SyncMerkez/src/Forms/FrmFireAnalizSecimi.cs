@@ -208,8 +208,8 @@ namespace SyncMerkez.Forms
                 // The #...# markers are replaced by plain string substitution below, so every
                 // marker must be filled before execution. DEPOLAR is joined ON 1=1, giving one
                 // inner row per stock and warehouse; DISTINCT folds the copies that a stock's
-                // several barcodes make through the barcode join. The outer query then sums per stock, or per
-                // stock and warehouse when detail is on.
+                // several barcodes make through the barcode join. The outer query then sums per
+                // stock, or per stock and warehouse when detail is on.
                 sqlSorgu = @"SELECT StokKodu,
                                         StokIsmi,
                                         #DEPO_DIS_SORGU#
